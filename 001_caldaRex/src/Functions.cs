@@ -1,10 +1,6 @@
     using Autodesk.AutoCAD.Windows.Data;
     using Autodesk.AutoCAD.Runtime;
-    using Autodesk.AutoCAD.Geometry;
     using Autodesk.AutoCAD.DatabaseServices;
-    using Autodesk.AutoCAD.DatabaseServices.Filters;
-    using Autodesk.AutoCAD.ApplicationServices;
-    using Autodesk.AutoCAD.Windows;
 
     namespace caldaRex
     {

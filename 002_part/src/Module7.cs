@@ -845,7 +845,7 @@ internal partial class Module7
 
   internal static unsafe JsonValueImpl.ValueType.Type GetValueType(JsonValueImpl.ValueType* valueType)
   {
-    return (JsonValueImpl.ValueType.Type) *(int*) valueType;
+    return (JsonValueImpl.ValueType.Type) (*(int*) valueType);
   }
 
   internal static unsafe Path* AssignLibraryPath(Path* path, Path* other)
