@@ -11,17 +11,21 @@ internal unsafe partial class Module7 {
     #region Methods
     #region Native imports
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void* __std_find_trivial_2(void* p0, void* p1, ushort p2);
+    // Finds the first 16-bit unit equal to p2 in [p0, p1); p1 when there is none.
+    internal static void* __std_find_trivial_2(void* p0, void* p1, ushort p2) {
+        ushort* p = (ushort*)p0;
+        while (p != p1 && *p != p2)
+            p++;
+        return p;
+    }
 
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("msvcrt.dll", EntryPoint = "free", CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void abme(void* p0);
 
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("msvcrt.dll", EntryPoint = "free", CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void abme(void* p0, ulong p1);
     #endregion
@@ -503,7 +507,7 @@ internal unsafe partial class Module7 {
 
     // Helper: delegating call
     internal static std.rp* uak(std.rp* self, char* _Ptr) {
-        return uai(self, _Ptr);
+        return uaj(self, _Ptr);
     }
 
 
