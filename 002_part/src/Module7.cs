@@ -850,7 +850,7 @@ internal partial class Module7
 
   internal static unsafe Path* AssignLibraryPath(Path* path, Path* other)
   {
-    Module7.uak((std.rp*) path, (std.rp*) other);
+    Module7.afxf((std.rp*) path, (std.rp*) other);
     return path;
   }
 

@@ -436,7 +436,7 @@ unsafe partial class Module7
 
     internal static unsafe void tbk( ADPDesktopSDK.ADPLibraryManager.ADPLibraryEntry* param0,  ADPDesktopSDK.Path* path)
     {
-        uak((std.rp*) param0, (std.rp*) path);
+        afxf((std.rp*) param0, (std.rp*) path);
     }
 
     internal static unsafe ADPDesktopSDK.Path* tbk( ADPDesktopSDK.ADPLibraryManager.ADPLibraryEntry* Arg)

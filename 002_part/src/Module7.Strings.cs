@@ -1,0 +1,197 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Text;
+using Autodesk.ADPDesktopSDK;
+
+// Strings and paths of the analytics SDK. A std string (std.rf narrow, std.rp wide, which is also
+// what a std::filesystem::path and an SDK Path hold) is 32 bytes: a 16-byte buffer or a heap
+// pointer, then the size, then the capacity; the text sits in the buffer while the capacity is
+// at most 15 narrow or 7 wide units, and is always followed by a terminating zero.
+// An ADPString is an 8-byte handle to an ADPStringImpl (40 bytes): the UTF-8 text as a std
+// string, then a heap copy of it as a zero-terminated wide string for sxf.
+internal unsafe partial class Module7
+{
+  const int AdpStringImplSize = 40;
+
+  internal static byte* StdStrData(std.rf* s) => *(ulong*) ((byte*) s + 24) > 15UL ? *(byte**) s : (byte*) s;
+
+  internal static ulong StdStrSize(std.rf* s) => *(ulong*) ((byte*) s + 16);
+
+  internal static void StdStrInit(std.rf* s, byte* text, ulong count)
+  {
+    byte* data = (byte*) s;
+    ulong capacity = 15UL;
+    if (count > capacity)
+    {
+      capacity = count;
+      data = (byte*) @new(count + 1UL);
+      *(byte**) s = data;
+    }
+    Buffer.MemoryCopy(text, data, count, count);
+    data[count] = 0;
+    *(ulong*) ((byte*) s + 16) = count;
+    *(ulong*) ((byte*) s + 24) = capacity;
+  }
+
+  internal static void StdStrInit(std.rf* s, string text)
+  {
+    byte[] bytes = Encoding.UTF8.GetBytes(text);
+    fixed (byte* p = bytes)
+      StdStrInit(s, p, (ulong) bytes.Length);
+  }
+
+  internal static void StdStrFree(std.rf* s)
+  {
+    if (*(ulong*) ((byte*) s + 24) > 15UL)
+      @delete(*(void**) s);
+    StdStrInit(s, null, 0UL);
+  }
+
+  internal static string StdStrText(std.rf* s) => Encoding.UTF8.GetString(StdStrData(s), (int) StdStrSize(s));
+
+  internal static char* StdWStrData(std.rp* s) => *(ulong*) ((byte*) s + 24) > 7UL ? *(char**) s : (char*) s;
+
+  internal static ulong StdWStrSize(std.rp* s) => *(ulong*) ((byte*) s + 16);
+
+  internal static void StdWStrInit(std.rp* s, char* text, ulong count)
+  {
+    char* data = (char*) s;
+    ulong capacity = 7UL;
+    if (count > capacity)
+    {
+      capacity = count;
+      data = (char*) @new((count + 1UL) * 2UL);
+      *(char**) s = data;
+    }
+    Buffer.MemoryCopy(text, data, count * 2UL, count * 2UL);
+    data[count] = '\0';
+    *(ulong*) ((byte*) s + 16) = count;
+    *(ulong*) ((byte*) s + 24) = capacity;
+  }
+
+  internal static string StdWStrText(std.rp* s) => new string(StdWStrData(s), 0, (int) StdWStrSize(s));
+
+  static ADPStringImpl* AdpStringImplNew(byte* utf8, ulong count)
+  {
+    ADPStringImpl* impl = (ADPStringImpl*) @new((ulong) AdpStringImplSize);
+    StdStrInit((std.rf*) impl, utf8, count);
+    string text = Encoding.UTF8.GetString(utf8, (int) count);
+    char* wide = (char*) @new((ulong) (text.Length + 1) * 2UL);
+    text.AsSpan().CopyTo(new Span<char>(wide, text.Length));
+    wide[text.Length] = '\0';
+    *(char**) ((byte*) impl + 32) = wide;
+    return impl;
+  }
+
+  static ADPStringImpl* AdpStringImplNew(string text)
+  {
+    byte[] bytes = Encoding.UTF8.GetBytes(text);
+    fixed (byte* p = bytes)
+      return AdpStringImplNew(p, (ulong) bytes.Length);
+  }
+
+  static void AdpStringImplFree(ADPStringImpl* impl)
+  {
+    StdStrFree((std.rf*) impl);
+    @delete(*(void**) ((byte*) impl + 32));
+    @delete((void*) impl, (ulong) AdpStringImplSize);
+  }
+
+  internal static string AdpStringText(ADPString* s) =>
+    *(long*) s == 0L ? "" : StdStrText((std.rf*) *(long*) s);
+
+  // Sets the text from a narrow (UTF-8) string; null leaves the string empty.
+  internal static void sxl(ADPString* a, sbyte* str)
+  {
+    ADPStringImpl* impl = null;
+    if (str != null)
+      impl = AdpStringImplNew((byte*) str, (ulong) MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*) str).Length);
+    sxl(a, impl);
+  }
+
+  // Takes ownership of impl, releasing the one held before.
+  internal static void sxl(ADPString* a, ADPStringImpl* impl)
+  {
+    ADPStringImpl* old = (ADPStringImpl*) *(long*) a;
+    *(long*) a = (long) impl;
+    if (old != null && old != impl)
+      AdpStringImplFree(old);
+  }
+
+  internal static void sxl(ADPString* a, long impl) => sxl(a, (ADPStringImpl*) impl);
+
+  // Gives a its own copy of the text of from.
+  internal static void AdpStringCopy(ADPString* a, ADPString* from)
+  {
+    std.rf* text = (std.rf*) *(long*) from;
+    sxl(a, text == null ? null : AdpStringImplNew(StdStrData(text), StdStrSize(text)));
+  }
+
+  internal static void sxo(ADPString* a, char* str) =>
+    sxl(a, str == null ? null : AdpStringImplNew(new string(str)));
+
+  internal static char* sxf(ulong impl) => *(char**) (impl + 32UL);
+
+  // An empty handle compares as the empty string.
+  internal static int sxr(ADPString* s1, ADPString* s2)
+  {
+    byte* buffer = stackalloc byte[32];
+    std.rf* empty = (std.rf*) buffer;
+    StdStrInit(empty, null, 0UL);
+    std.rf* left = *(long*) s1 == 0L ? empty : (std.rf*) *(long*) s1;
+    std.rf* right = *(long*) s2 == 0L ? empty : (std.rf*) *(long*) s2;
+    return uam(left, right);
+  }
+
+  // Byte-wise order, a shorter string first when one is the start of the other.
+  internal static int uam(std.rf* left, std.rf* right)
+  {
+    int order = new ReadOnlySpan<byte>(StdStrData(left), (int) StdStrSize(left))
+      .SequenceCompareTo(new ReadOnlySpan<byte>(StdStrData(right), (int) StdStrSize(right)));
+    return Math.Sign(order);
+  }
+
+  // Paths order by their text, with either slash counting as the same separator.
+  internal static int tzu(std.rp* left, std.rp* right) =>
+    Math.Sign(string.CompareOrdinal(StdWStrText(left).Replace('/', '\\'), StdWStrText(right).Replace('/', '\\')));
+
+  // path(const path&): the target is raw memory.
+  internal static std.rp* afxg(std.rp* a, std.rp* other)
+  {
+    StdWStrInit(a, StdWStrData(other), StdWStrSize(other));
+    return a;
+  }
+
+  internal static std.rp* ual(std.rp* a)
+  {
+    StdWStrInit(a, null, 0UL);
+    return a;
+  }
+
+  internal static std.rp* ual(std.rp* a, std.rp* other) => afxg(a, other);
+
+  // Assigns count units to a path that already holds text.
+  internal static std.rp* uix(std.rp* a, char* text, ulong count)
+  {
+    char* old = *(ulong*) ((byte*) a + 24) > 7UL ? *(char**) a : null;
+    StdWStrInit(a, text, count);
+    if (old != null)
+      @delete((void*) old);
+    return a;
+  }
+
+  internal static std.rp* uqb(std.rp* a, char* text) =>
+    uix(a, text, (ulong) MemoryMarshal.CreateReadOnlySpanFromNullTerminated(text).Length);
+
+  internal static int tcw(Path* p1, Path* p2) => tzu((std.rp*) p1, (std.rp*) p2);
+
+  // True when the file exists and carries every attribute bit of required and none of excluded.
+  internal static bool tfd(Path* a, uint required, uint excluded)
+  {
+    string path = StdWStrText((std.rp*) a);
+    if (!System.IO.File.Exists(path) && !System.IO.Directory.Exists(path))
+      return false;
+    uint attributes = (uint) System.IO.File.GetAttributes(path);
+    return (attributes & required) == required && (attributes & excluded) == 0U;
+  }
+}
