@@ -46,13 +46,13 @@ namespace ATL
 }
 internal struct AcCmEntityColor { }
 internal struct AcCmTransparency { }
-internal struct AcDMMEPlotProperty { }
+internal unsafe struct AcDMMEPlotProperty { public char* name, value, type, unit, nameSpace; public bdd subProperties; }
 internal struct AcDMMNode { }
 internal struct AcDMMWideString { }
-internal struct AcDMMXMLAttribute { }
+internal unsafe struct AcDMMXMLAttribute { public char* name, value, nameSpace, nameSpaceUrl; }
 namespace AcDb
 {
-  internal enum OpenMode { }
+  internal enum OpenMode { kForRead, kForWrite, kForNotify }
 }
 internal struct AcDbBlockTable { }
 internal struct AcDbBlockTableRecord { }
@@ -65,7 +65,7 @@ internal struct AcDbLayerTable { }
 internal struct AcDbLayerTableRecord { }
 internal struct AcDbLinetypeTable { }
 internal struct AcDbObject { }
-internal struct AcDbObjectId { }
+internal unsafe struct AcDbObjectId { public AcDbStub* stub; }
 internal struct AcDbObjectReactor { }
 internal struct AcDbStub { }
 internal struct AcDbSymbolTable { }
@@ -83,13 +83,13 @@ internal struct AcRxClass { }
 internal struct AcRxDbxApp { }
 internal struct AcRxEventReactor { }
 internal struct AcRxObject { }
-internal struct AcString { }
+internal unsafe struct AcString { public char* buffer; }
 internal struct AcXrefSubCommand { }
 namespace Acad
 {
-  internal enum ErrorStatus { eOk }
+  internal enum ErrorStatus { eOk, eNullObjectId, eWasErased, eKeyNotFound, eDuplicateRecordName }
 }
-internal struct AnimationCamera { }
+internal struct AnimationCamera { public sPoint location, target; }
 internal struct AnimationPath { }
 namespace Autodesk
 {
@@ -124,7 +124,7 @@ namespace Autodesk
     {
       internal struct ValueType
       {
-        internal enum Type { }
+        internal enum Type { Null, Number, Bool, String, Array, Object }
       }
     }
     internal struct LibraryMessageSender { }
@@ -171,7 +171,7 @@ namespace Autodesk
     }
   }
 }
-internal struct CADObjectIdentifier { }
+internal struct CADObjectIdentifier { public long id; }
 internal struct CAcExtensionModule { }
 internal struct CAdUiPathname { }
 internal struct CC3d181_ARXApp { }
@@ -188,30 +188,30 @@ internal struct CSurfaceEdgeReactor { }
 internal struct CVTCriticalSection { }
 internal struct Cad3dObjectData { }
 internal struct DrawingSettings { }
-internal struct DwgEntityPLine { }
+internal struct DwgEntityPLine { public sPLine pline; }
 internal struct HINSTANCE__ { }
 internal struct HWND__ { }
-internal struct Junction { }
-internal struct JunctionArm { }
+internal struct Junction { public LinkedList arms; }
+internal unsafe struct JunctionArm { public JunctionArm* next; }
 internal struct JunctionArmSideValues { }
 internal struct JunctionRoundabout { }
 internal struct JunctionSurfaceLineConfig { }
-internal struct LinkedList { }
-internal struct ObjectMapEntry { }
+internal unsafe struct LinkedList { public StructHeader* head; }
+internal unsafe struct ObjectMapEntry { public char* name; }
 internal struct Path3DAnimateFuncData { }
-internal struct PathHeader { }
-internal struct PathPoint { }
+internal unsafe struct PathHeader { public fixed char vehicle[64]; public int command; }
+internal struct PathPoint { public sPoint point; }
 internal struct SavoyHeader { }
-internal struct StructHeader { }
+internal unsafe struct StructHeader { public StructHeader* next; }
 internal struct WaypointAttribute { }
 internal struct _Collvec { }
 internal struct _RTL_CRITICAL_SECTION { }
-internal struct _iobuf { }
-internal struct adlsdkStatus { }
+internal struct _iobuf { internal nint _Placeholder; }
+internal enum adlsdkStatus { Success, Refused }
 internal struct bbz { }
 internal struct bcb { }
-internal struct bcc { }
-internal struct bdd { }
+internal unsafe struct bcc { public AcDMMWideString* data; public int physicalLength, logicalLength, growLength; }
+internal unsafe struct bdd { public AcDMMEPlotProperty* data; public int physicalLength, logicalLength, growLength; }
 internal struct bmn { }
 internal struct boi { }
 internal struct boj { }
@@ -222,13 +222,13 @@ internal struct bt
 {
   internal struct __clr_placement_new_t { }
 }
-internal struct cBaseLine { }
-internal struct cCorridorAlignment { }
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 352)] internal struct cBaseLine { public CADObjectIdentifier id; public int type; public double start, end; public DwgEntityPLine alignment; }
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 1104)] internal unsafe struct cCorridorAlignment { public cBaseLine baseLine; public cCorridorData* data; }
 internal struct cCorridorData { }
-internal struct cFeatureLineArray { }
-internal struct cFilePath { }
+internal unsafe struct cFeatureLineArray { public sPLine* lines; public uint count; }
+internal unsafe struct cFilePath { public fixed char path[260]; }
 internal struct cKrxBase { }
-internal struct cSpline { }
+internal struct cSpline { public int dimensions; }
 internal struct cq
 {
   internal struct __clr_placement_new_t { }
@@ -302,10 +302,10 @@ namespace nlohmann
   }
 }
 internal struct resbuf { }
-internal struct sMatrix { }
-internal struct sPLine { }
-internal struct sPLineVertex { }
-internal struct sPoint { }
+internal unsafe struct sMatrix { public fixed double m[16]; } // row r, column c at m[r * 4 + c]; points are columns
+internal unsafe struct sPLine { public sPLineVertex* vertices; }
+internal unsafe struct sPLineVertex { public sPoint point; public double bulge; public sPLineVertex* next; }
+internal struct sPoint { public double x, y, z; }
 namespace std
 {
   internal struct _Container_base0 { }
@@ -475,7 +475,7 @@ namespace std
   internal struct bpc { }
   internal struct bpf { }
   internal struct bqo { }
-  internal struct bqp { }
+  internal struct bqp { internal long _Ptr; }
   internal struct bqx { }
   internal struct bqy { }
   internal struct bra { }
@@ -492,14 +492,14 @@ namespace std
   {
     internal struct path { }
   }
-  internal struct ios_base { }
+  internal struct ios_base { internal int _Fmtfl; }
   internal struct memory_order { }
   internal struct mm { }
   internal struct mo { }
   internal struct mp { }
   internal struct mq { }
   internal struct ms { }
-  internal struct nq { }
+  internal struct nq { internal long _Ptr; }
   internal struct nr { }
   internal struct od { }
   internal struct of { }

@@ -1,10 +1,11 @@
 // Stand-in for the civil extension of the CAD host's managed API: the active civil document with
-// its alignment styles and default label style, over the working database. The real host is not
-// rebuilt.
+// its alignment styles and default label style, its civil objects (CivilObjects.cs) and drawing
+// units, over the working database. The real host is not rebuilt.
 using System;
 using System.Collections.Generic;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Runtime;
+using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.DatabaseServices.Styles;
 
 namespace Autodesk.Civil.ApplicationServices
@@ -16,9 +17,21 @@ namespace Autodesk.Civil.ApplicationServices
 
     public class CivilDocument
     {
-        public CivilDocument(Database database) { Styles = new StylesRoot(database); }
+        public CivilDocument(Database database)
+        {
+            Styles = new StylesRoot(database);
+            SurfaceCollection = new CivilObjectCollection(database);
+            CorridorCollection = new CivilObjectCollection(database);
+            AssemblyCollection = new CivilObjectCollection(database);
+            AlignmentCollection = new CivilObjectCollection(database);
+        }
 
         public StylesRoot Styles { get; }
+        public CivilObjectCollection SurfaceCollection { get; }
+        public CivilObjectCollection CorridorCollection { get; }
+        public CivilObjectCollection AssemblyCollection { get; }
+        public CivilObjectCollection AlignmentCollection { get; }
+        public DrawingUnitType DrawingUnits { get; set; } = DrawingUnitType.Meters;
     }
 }
 

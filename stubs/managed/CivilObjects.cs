@@ -1,0 +1,77 @@
+// Stand-in for the civil objects of the CAD host's managed API: the named surfaces, corridors,
+// assemblies and alignments of a drawing, each kept in its database, and the drawing's units. The
+// real host is not rebuilt.
+using System.Collections;
+using System.Collections.Generic;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Runtime;
+
+namespace Autodesk.Civil
+{
+    public enum DrawingUnitType { Feet, Meters }
+}
+
+namespace Autodesk.Civil.DatabaseServices
+{
+    public enum AlignmentType { Centerline, Offset, CurbReturn, Utility, Rail }
+
+    public class CivilObjectCollection : IEnumerable<ObjectId>
+    {
+        private readonly Database database;
+        private readonly List<ObjectId> ids = new List<ObjectId>();
+
+        internal CivilObjectCollection(Database database) { this.database = database; }
+
+        public int Count => ids.Count;
+
+        // The host's part: puts an object into the drawing and hands back its id.
+        public ObjectId Add(CivilEntity entity)
+        {
+            ObjectId id = database.Add(entity);
+            ids.Add(id);
+            return id;
+        }
+
+        public IEnumerator<ObjectId> GetEnumerator() => ids.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class CivilEntity : DBObject
+    {
+        public CivilEntity(RXClass rxClass, string name) : base(rxClass) { Name = name; }
+
+        public string Name { get; set; }
+    }
+
+    public class Surface : CivilEntity
+    {
+        private static readonly RXClass Class = new RXClass("AeccDbSurface", "AECC_SURFACE", null);
+
+        public Surface(string name, bool isVolumeSurface = false) : base(Class, name) { IsVolumeSurface = isVolumeSurface; }
+
+        public bool IsVolumeSurface { get; }
+    }
+
+    public class Corridor : CivilEntity
+    {
+        private static readonly RXClass Class = new RXClass("AeccDbCorridor", "AECC_CORRIDOR", null);
+
+        public Corridor(string name) : base(Class, name) { }
+    }
+
+    public class Assembly : CivilEntity
+    {
+        private static readonly RXClass Class = new RXClass("AeccDbAssembly", "AECC_ASSEMBLY", null);
+
+        public Assembly(string name) : base(Class, name) { }
+    }
+
+    public class Alignment : CivilEntity
+    {
+        private static readonly RXClass Class = new RXClass("AeccDbAlignment", "AECC_ALIGNMENT", null);
+
+        public Alignment(string name, AlignmentType type) : base(Class, name) { AlignmentType = type; }
+
+        public AlignmentType AlignmentType { get; set; }
+    }
+}
