@@ -5,6 +5,7 @@ using caldaRex;
 using Xunit;
 
 // Job 1: the ribbon tab rule, through the host's working database and selection.
+[Collection("Host")]
 public class RibbonTabRuleTests
 {
     [Fact]
