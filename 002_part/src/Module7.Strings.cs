@@ -75,7 +75,8 @@ internal unsafe partial class Module7
   {
     ADPStringImpl* impl = (ADPStringImpl*) @new((ulong) AdpStringImplSize);
     StdStrInit((std.rf*) impl, utf8, count);
-    string text = Encoding.UTF8.GetString(utf8, (int) count);
+    // An empty text may come with a null pointer, which GetString refuses.
+    string text = count == 0UL ? "" : Encoding.UTF8.GetString(utf8, (int) count);
     char* wide = (char*) @new((ulong) (text.Length + 1) * 2UL);
     text.AsSpan().CopyTo(new Span<char>(wide, text.Length));
     wide[text.Length] = '\0';
