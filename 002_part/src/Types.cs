@@ -207,7 +207,7 @@ internal struct WaypointAttribute { }
 internal struct _Collvec { }
 internal struct _RTL_CRITICAL_SECTION { }
 internal struct _iobuf { internal nint _Placeholder; }
-internal enum adlsdkStatus { Success, Refused }
+internal enum adlsdkStatus { NoStatus, Refused }
 internal struct bbz { }
 internal struct bcb { }
 internal unsafe struct bcc { public AcDMMWideString* data; public int physicalLength, logicalLength, growLength; }

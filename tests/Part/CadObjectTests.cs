@@ -25,10 +25,21 @@ public unsafe class CadObjectTests
     public void LicenceIsRefusedAndFetchedOnce()
     {
         Assert.Equal((int)adlsdkStatus.Refused, Module7.AeciCheckLicense());
-        // A later check keeps the status fetched first instead of asking the service again.
-        Module7.lws = adlsdkStatus.Success;
-        Assert.Equal((int)adlsdkStatus.Success, Module7.AeciCheckLicense());
-        Module7.lws = adlsdkStatus.Refused;
+        // A later check keeps what was fetched first instead of asking the service again; without
+        // a status it reports none.
+        Module7.lwt = false;
+        Assert.Equal((int)adlsdkStatus.NoStatus, Module7.AeciCheckLicense());
+        Module7.lwt = true;
+    }
+
+    // Job 6: the units factor comes from the drawing's units.
+    [Fact]
+    public void UnitsFactorFollowsTheDrawingUnits()
+    {
+        CivilDocument doc = NewDrawing();
+        Assert.Equal(1e6, Module7.UnitsFactor(), 6);
+        doc.DrawingUnits = Autodesk.Civil.DrawingUnitType.Feet;
+        Assert.Equal(1e6 / 0.3048, Module7.UnitsFactor(), 6);
     }
 
     [Fact]
