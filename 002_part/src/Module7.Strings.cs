@@ -13,24 +13,14 @@ internal unsafe partial class Module7
 {
   const int AdpStringImplSize = 40;
 
-  internal static byte* StdStrData(std.rf* s) => *(ulong*) ((byte*) s + 24) > 15UL ? *(byte**) s : (byte*) s;
+  internal static byte* StdStrData(std.rf* s) => CxxStrData(s, 1UL);
 
   internal static ulong StdStrSize(std.rf* s) => *(ulong*) ((byte*) s + 16);
 
   internal static void StdStrInit(std.rf* s, byte* text, ulong count)
   {
-    byte* data = (byte*) s;
-    ulong capacity = 15UL;
-    if (count > capacity)
-    {
-      capacity = count;
-      data = (byte*) @new(count + 1UL);
-      *(byte**) s = data;
-    }
-    Buffer.MemoryCopy(text, data, count, count);
-    data[count] = 0;
-    *(ulong*) ((byte*) s + 16) = count;
-    *(ulong*) ((byte*) s + 24) = capacity;
+    CxxStrConstruct(s, 1UL);
+    CxxStrAppend(s, text, count, 1UL);
   }
 
   internal static void StdStrInit(std.rf* s, string text)
@@ -40,33 +30,18 @@ internal unsafe partial class Module7
       StdStrInit(s, p, (ulong) bytes.Length);
   }
 
-  internal static void StdStrFree(std.rf* s)
-  {
-    if (*(ulong*) ((byte*) s + 24) > 15UL)
-      @delete(*(void**) s);
-    StdStrInit(s, null, 0UL);
-  }
+  internal static void StdStrFree(std.rf* s) => CxxStrTidy(s, 1UL);
 
   internal static string StdStrText(std.rf* s) => Encoding.UTF8.GetString(StdStrData(s), (int) StdStrSize(s));
 
-  internal static char* StdWStrData(std.rp* s) => *(ulong*) ((byte*) s + 24) > 7UL ? *(char**) s : (char*) s;
+  internal static char* StdWStrData(std.rp* s) => (char*) CxxStrData(s, 2UL);
 
   internal static ulong StdWStrSize(std.rp* s) => *(ulong*) ((byte*) s + 16);
 
   internal static void StdWStrInit(std.rp* s, char* text, ulong count)
   {
-    char* data = (char*) s;
-    ulong capacity = 7UL;
-    if (count > capacity)
-    {
-      capacity = count;
-      data = (char*) @new((count + 1UL) * 2UL);
-      *(char**) s = data;
-    }
-    Buffer.MemoryCopy(text, data, count * 2UL, count * 2UL);
-    data[count] = '\0';
-    *(ulong*) ((byte*) s + 16) = count;
-    *(ulong*) ((byte*) s + 24) = capacity;
+    CxxStrConstruct(s, 2UL);
+    CxxStrAppend(s, text, count, 2UL);
   }
 
   internal static string StdWStrText(std.rp* s) => new string(StdWStrData(s), 0, (int) StdWStrSize(s));
