@@ -154,11 +154,9 @@ internal unsafe partial class Module7
   // Adds the file found to the paths (a vector of 32-byte paths) in pUserData; the search goes on.
   internal static int tdp(long a, FindData* fd, void* pUserData)
   {
-    long* paths = (long*) pUserData;
-    SdkVectorMakeRoom(paths, 32L);
+    byte* slot = CxxVecOpen(pUserData, ((byte**) pUserData)[1], 32UL);
     char* found = *(char**) fd;
-    StdWStrInit((std.rp*) paths[1], found, (ulong) MemoryMarshal.CreateReadOnlySpanFromNullTerminated(found).Length);
-    paths[1] += 32L;
+    StdWStrInit((std.rp*) slot, found, (ulong) MemoryMarshal.CreateReadOnlySpanFromNullTerminated(found).Length);
     return 1;
   }
 

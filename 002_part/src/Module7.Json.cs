@@ -104,35 +104,11 @@ internal unsafe partial class Module7
 
   internal static bool syk(ulong impl) => JsonTypeOf(impl) != JsonType.Null;
 
-  // Makes room for one more element of size bytes at the end of a vector (first, last, end of
-  // storage), doubling its storage when full. Elements move bitwise.
-  internal static void SdkVectorMakeRoom(long* v, long size)
-  {
-    if (v[1] != v[2])
-      return;
-    long used = v[1] - v[0];
-    long capacity = Math.Max(4L * size, used * 2L);
-    byte* grown = (byte*) @new((ulong) capacity);
-    if (v[0] != 0L)
-    {
-      Buffer.MemoryCopy((void*) v[0], grown, used, used);
-      @delete((void*) v[0]);
-    }
-    v[0] = (long) grown;
-    v[1] = (long) (grown + used);
-    v[2] = (long) (grown + capacity);
-  }
-
   // Opens a null slot at index of the array.
   static JsonValue* JsonArrayInsert(ulong impl, int index)
   {
-    long* v = (long*) JsonArray(impl);
-    SdkVectorMakeRoom(v, 8L);
-    long* slot = (long*) v[0] + index;
-    long tail = v[1] - (long) slot;
-    Buffer.MemoryCopy(slot, slot + 1, tail, tail);
+    long* slot = (long*) CxxVecOpen(JsonArray(impl), *(byte**) JsonArray(impl) + index * 8, 8UL);
     *slot = 0L;
-    v[1] += 8L;
     return (JsonValue*) slot;
   }
 
