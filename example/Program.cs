@@ -6,8 +6,8 @@ using Autodesk.ADPDesktopSDK;
 using caldaRex;
 
 // Does the host's part for the ribbon tab rule: fills the working database, then asks the rule.
-var tracked = new RXClass("AutoTrackGeneral", "AutoTrackGeneralEntity", null);
-var vehicle = new RXClass("AutoTrackVehicle", "AutoTrackVehicleEntity", tracked);
+var tracked = new RXClass("TrackedGeneral", "AutoTrackGeneralEntity", null);
+var vehicle = new RXClass("TrackedVehicle", "VEHICLE", tracked);
 var line = new RXClass("Line", "LINE", new RXClass("Entity", "ENTITY", null));
 Database db = HostApplicationServices.WorkingDatabase;
 ObjectId general = db.Add(new DBObject(tracked));

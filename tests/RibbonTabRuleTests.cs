@@ -11,9 +11,9 @@ public class RibbonTabRuleTests
     [Fact]
     public void ShowMyTabQualifiesThroughClassOrParentOnly()
     {
-        var tracked = new RXClass("AutoTrackGeneral", "AutoTrackGeneralEntity", null);
-        var child = new RXClass("AutoTrackVehicle", "AutoTrackVehicleEntity", tracked);
-        var grandChild = new RXClass("AutoTrackTrailer", "AutoTrackTrailerEntity", child);
+        var tracked = new RXClass("TrackedGeneral", "AutoTrackGeneralEntity", null);
+        var child = new RXClass("TrackedVehicle", "VEHICLE", tracked);
+        var grandChild = new RXClass("TrackedTrailer", "TRAILER", child);
         var line = new RXClass("Line", "LINE", new RXClass("Entity", "ENTITY", null));
         Database db = HostApplicationServices.WorkingDatabase = new Database();
         ObjectId a = db.Add(new DBObject(tracked)), b = db.Add(new DBObject(child));

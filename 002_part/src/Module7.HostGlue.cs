@@ -7,30 +7,30 @@ internal unsafe partial class Module7
 
     internal static void EndUndoBlock()
     {
-        acedUndoEnd();
+        HostUndoEnd();
     }
 
     internal static void MarkSubCommandForUndo(int subCommand)
     {
-        acedUndoMark(subCommand);
+        HostUndoMark(subCommand);
     }
 
     internal static int FlushCADGraphics()
     {
-        acedUpdateDisplay();
+        HostUpdateDisplay();
         return 1;
     }
 
     // The colour is given to the entity when it is appended, not here.
     internal static AcDbText* Construct3DText(Cad3dObjectData* Cad3dObjectData, int RGBColour, char* text, sPoint* position, sPoint* textNormalVector, double size, double widthFactor, double angle)
     {
-        return acdbNewText(text, position, textNormalVector, size, widthFactor, angle);
+        return HostNewText(text, position, textNormalVector, size, widthFactor, angle);
     }
 
     // New entities go to the model space of the working drawing.
     internal static int AppendNewEntity(Cad3dObjectData* Cad3dObjectData, AcDbEntity* entity, int RGBColour)
     {
-        acdbSetColour(entity, RGBColour);
-        return acdbAppendEntity(acdbWorkingDatabase(), entity) == Acad.ErrorStatus.eOk ? 1 : -1;
+        HostSetColour(entity, RGBColour);
+        return HostAppendEntity(HostWorkingDatabase(), entity) == Acad.ErrorStatus.eOk ? 1 : -1;
     }
 }

@@ -52,7 +52,7 @@ internal struct AcDMMWideString { }
 internal unsafe struct AcDMMXMLAttribute { public char* name, value, nameSpace, nameSpaceUrl; }
 namespace AcDb
 {
-  internal enum OpenMode { kForRead, kForWrite, kForNotify }
+  internal enum OpenMode { ForRead, ForWrite }
 }
 internal struct AcDbBlockTable { }
 internal struct AcDbBlockTableRecord { }
@@ -87,7 +87,7 @@ internal unsafe struct AcString { public char* buffer; }
 internal struct AcXrefSubCommand { }
 namespace Acad
 {
-  internal enum ErrorStatus { eOk, eNullObjectId, eWasErased, eKeyNotFound, eDuplicateRecordName }
+  internal enum ErrorStatus { eOk, eNullId, eErased, eNotFound, eDuplicateName }
 }
 internal struct AnimationCamera { public sPoint location, target; }
 internal struct AnimationPath { }

@@ -12,7 +12,7 @@ internal unsafe partial class Module7
         direction.z = cameraControl->location.z - cameraControl->target.z;
         if (direction.x == 0.0 && direction.y == 0.0 && direction.z == 0.0)
             return 0;
-        acedSetView(&cameraControl->target, &direction, aspectRatio);
+        HostSetView(&cameraControl->target, &direction, aspectRatio);
         return 1;
     }
 

@@ -81,7 +81,7 @@ namespace Autodesk.Civil.DatabaseServices.Styles
 
     public class AlignmentStyle : DBObject
     {
-        private static readonly RXClass Class = new RXClass("AeccDbAlignmentStyle", "AECC_ALIGNMENT_STYLE", null);
+        private static readonly RXClass Class = new RXClass("AlignmentStyle", "ALIGNMENT_STYLE", null);
         private readonly Dictionary<AlignmentDisplayStyleType, DisplayStyle> model = new Dictionary<AlignmentDisplayStyleType, DisplayStyle>();
         private readonly Dictionary<AlignmentDisplayStyleType, DisplayStyle> plan = new Dictionary<AlignmentDisplayStyleType, DisplayStyle>();
 

@@ -45,7 +45,7 @@ namespace Autodesk.Civil.DatabaseServices
 
     public class Surface : CivilEntity
     {
-        private static readonly RXClass Class = new RXClass("AeccDbSurface", "AECC_SURFACE", null);
+        private static readonly RXClass Class = new RXClass("Surface", "SURFACE", null);
 
         public Surface(string name, bool isVolumeSurface = false) : base(Class, name) { IsVolumeSurface = isVolumeSurface; }
 
@@ -54,21 +54,21 @@ namespace Autodesk.Civil.DatabaseServices
 
     public class Corridor : CivilEntity
     {
-        private static readonly RXClass Class = new RXClass("AeccDbCorridor", "AECC_CORRIDOR", null);
+        private static readonly RXClass Class = new RXClass("Corridor", "CORRIDOR", null);
 
         public Corridor(string name) : base(Class, name) { }
     }
 
     public class Assembly : CivilEntity
     {
-        private static readonly RXClass Class = new RXClass("AeccDbAssembly", "AECC_ASSEMBLY", null);
+        private static readonly RXClass Class = new RXClass("Assembly", "ASSEMBLY", null);
 
         public Assembly(string name) : base(Class, name) { }
     }
 
     public class Alignment : CivilEntity
     {
-        private static readonly RXClass Class = new RXClass("AeccDbAlignment", "AECC_ALIGNMENT", null);
+        private static readonly RXClass Class = new RXClass("Alignment", "ALIGNMENT", null);
 
         public Alignment(string name, AlignmentType type) : base(Class, name) { AlignmentType = type; }
 

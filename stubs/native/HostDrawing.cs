@@ -39,7 +39,7 @@ internal unsafe partial class Module7
     }
 
     static readonly List<HostObject> hostObjects = new List<HostObject>();
-    internal static long HostWorkingDatabase;
+    internal static long HostWorkingDatabaseHandle;
 
     static long HostAdd(HostObject o)
     {
@@ -61,7 +61,7 @@ internal unsafe partial class Module7
         db.LayerTable = HostNewTable(h, "0");
         db.LinetypeTable = HostNewTable(h, "Continuous");
         db.ModelSpace = HostObjectAt((void*)db.BlockTable).Items[0];
-        HostWorkingDatabase = h;
+        HostWorkingDatabaseHandle = h;
         return (AcDbDatabase*)h;
     }
 
@@ -90,7 +90,7 @@ internal unsafe partial class Module7
     internal static AcDbObjectId HostAddEntity(AcDbDatabase* database, AcRxClass* rxClass)
     {
         long entity = HostAdd(new HostObject { Class = (long)rxClass });
-        acdbAppendEntity(database, (AcDbEntity*)entity);
+        HostAppendEntity(database, (AcDbEntity*)entity);
         return new AcDbObjectId { stub = (AcDbStub*)entity };
     }
 
@@ -98,9 +98,9 @@ internal unsafe partial class Module7
 
     internal static List<long> HostModelSpace(AcDbDatabase* database) => HostObjectAt((void*)HostObjectAt<HostDatabase>(database).ModelSpace).Items;
 
-    internal static AcDbDatabase* acdbWorkingDatabase() => (AcDbDatabase*)HostWorkingDatabase;
+    internal static AcDbDatabase* HostWorkingDatabase() => (AcDbDatabase*)HostWorkingDatabaseHandle;
 
-    internal static Acad.ErrorStatus acdbAppendEntity(AcDbDatabase* database, AcDbEntity* entity)
+    internal static Acad.ErrorStatus HostAppendEntity(AcDbDatabase* database, AcDbEntity* entity)
     {
         long modelSpace = HostObjectAt<HostDatabase>(database).ModelSpace;
         HostObjectAt(entity).Owner = modelSpace;
@@ -108,7 +108,7 @@ internal unsafe partial class Module7
         return Acad.ErrorStatus.eOk;
     }
 
-    internal static AcDbText* acdbNewText(char* text, sPoint* position, sPoint* normal, double height, double widthFactor, double rotation) => (AcDbText*)HostAdd(new HostText
+    internal static AcDbText* HostNewText(char* text, sPoint* position, sPoint* normal, double height, double widthFactor, double rotation) => (AcDbText*)HostAdd(new HostText
     {
         Text = new string(text),
         Position = *position,
@@ -118,7 +118,7 @@ internal unsafe partial class Module7
         Rotation = rotation
     });
 
-    internal static void acdbSetColour(AcDbEntity* entity, int RGBColour) => HostObjectAt(entity).Colour = RGBColour;
+    internal static void HostSetColour(AcDbEntity* entity, int RGBColour) => HostObjectAt(entity).Colour = RGBColour;
 
     static Acad.ErrorStatus HostOpenTable(AcDbDatabase* database, int which, void** pTable)
     {
@@ -151,7 +151,7 @@ internal unsafe partial class Module7
     {
         long record = HostFindRecord(HostObjectAt(table), new string(entryName), getErasedRec);
         if (record == 0)
-            return Acad.ErrorStatus.eKeyNotFound;
+            return Acad.ErrorStatus.eNotFound;
         recordId->stub = (AcDbStub*)record;
         return Acad.ErrorStatus.eOk;
     }
@@ -166,7 +166,7 @@ internal unsafe partial class Module7
     {
         HostObject t = HostObjectAt(table), r = HostObjectAt(pRecord);
         if (HostFindRecord(t, r.Name, false) != 0)
-            return Acad.ErrorStatus.eDuplicateRecordName;
+            return Acad.ErrorStatus.eDuplicateName;
         r.Owner = (long)table;
         t.Items.Add((long)pRecord);
         recordId->stub = (AcDbStub*)pRecord;
@@ -179,9 +179,9 @@ internal unsafe partial class Module7
         HostObject o = HostObjectAt(id.stub);
         *pObj = null;
         if (o == null)
-            return Acad.ErrorStatus.eNullObjectId;
+            return Acad.ErrorStatus.eNullId;
         if (o.Erased && !openErased)
-            return Acad.ErrorStatus.eWasErased;
+            return Acad.ErrorStatus.eErased;
         o.Open = true;
         *pObj = (AcDbObject*)id.stub;
         return Acad.ErrorStatus.eOk;

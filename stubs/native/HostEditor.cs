@@ -80,13 +80,13 @@ internal unsafe partial class Module7
 
     internal static void acedPostCommandPrompt() => HostRequests.Add("PostCommandPrompt");
 
-    internal static void acedUpdateDisplay() => HostRequests.Add("UpdateDisplay");
+    internal static void HostUpdateDisplay() => HostRequests.Add("UpdateDisplay");
 
-    internal static void acedUndoEnd() => HostRequests.Add("UndoEnd");
+    internal static void HostUndoEnd() => HostRequests.Add("UndoEnd");
 
-    internal static void acedUndoMark(int subCommand) => HostRequests.Add("UndoMark " + subCommand);
+    internal static void HostUndoMark(int subCommand) => HostRequests.Add("UndoMark " + subCommand);
 
-    internal static void acedSetView(sPoint* target, sPoint* direction, double aspectRatio) => HostCurrentView = new HostView { Target = *target, Direction = *direction, AspectRatio = aspectRatio };
+    internal static void HostSetView(sPoint* target, sPoint* direction, double aspectRatio) => HostCurrentView = new HostView { Target = *target, Direction = *direction, AspectRatio = aspectRatio };
 
     internal static HWND__* adsw_acadMainWnd()
     {

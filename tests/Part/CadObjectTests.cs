@@ -86,9 +86,9 @@ public unsafe class CadObjectTests
         AcDbBlockTable* blocks;
         AcDbLinetypeTable* linetypes;
         AcDbObjectId added, found;
-        Module7.GetLayerTable(db, &layers, AcDb.OpenMode.kForWrite);
-        Module7.GetBlockTable(db, &blocks, AcDb.OpenMode.kForWrite);
-        Module7.GetLinetypeTable(db, &linetypes, AcDb.OpenMode.kForRead);
+        Module7.GetLayerTable(db, &layers, AcDb.OpenMode.ForWrite);
+        Module7.GetBlockTable(db, &blocks, AcDb.OpenMode.ForWrite);
+        Module7.GetLinetypeTable(db, &linetypes, AcDb.OpenMode.ForRead);
         Assert.Equal(eOk, Module7.AddLayerTableRecord(layers, &added, (AcDbLayerTableRecord*)Module7.HostNewRecord("Roads")));
         AcDbSymbolTableRecord* car = Module7.HostNewRecord("Car");
         Assert.Equal(eOk, Module7.AddBlockTableRecord(blocks, (AcDbBlockTableRecord*)car));
@@ -108,17 +108,17 @@ public unsafe class CadObjectTests
         AcDbLayerTable* layers;
         AcDbObjectId old;
         AcDbObject* obj;
-        Module7.GetLayerTable(Module7.HostNewDatabase(), &layers, AcDb.OpenMode.kForWrite);
+        Module7.GetLayerTable(Module7.HostNewDatabase(), &layers, AcDb.OpenMode.ForWrite);
         Assert.Equal(eOk, Module7.snm(layers, (AcDbLayerTableRecord*)Module7.HostNewRecord("Old")));
         fixed (char* name = "Old")
         {
             Assert.Equal(eOk, Module7.GetLayerId(layers, name, &old, false));
             Module7.HostErase(old);
-            Assert.Equal(eKeyNotFound, Module7.GetLayerId(layers, name, &old, false));
+            Assert.Equal(eNotFound, Module7.GetLayerId(layers, name, &old, false));
             Assert.Equal(eOk, Module7.GetLayerId(layers, name, &old, true));
         }
-        Assert.Equal(eWasErased, Module7.acdbOpenObject(&obj, old, AcDb.OpenMode.kForRead, false));
-        Assert.Equal(eOk, Module7.acdbOpenObject(&obj, old, AcDb.OpenMode.kForRead, true));
+        Assert.Equal(eErased, Module7.acdbOpenObject(&obj, old, AcDb.OpenMode.ForRead, false));
+        Assert.Equal(eOk, Module7.acdbOpenObject(&obj, old, AcDb.OpenMode.ForRead, true));
     }
 
     [Fact]

@@ -79,9 +79,9 @@ public unsafe class HostCommandTests
     [Fact]
     public void EntityClassMatchesThroughItsParentsCaseInsensitively()
     {
-        AcRxClass* entity = Module7.HostNewClass("AcDbEntity", null, null);
-        AcRxClass* mine = Module7.HostNewClass("MyLine", "MY_LINE", Module7.HostNewClass("AcDbLine", "LINE", entity));
-        fixed (char* dxf = "line", name = "acdbentity", circle = "CIRCLE")
+        AcRxClass* entity = Module7.HostNewClass("Entity", null, null);
+        AcRxClass* mine = Module7.HostNewClass("MyLine", "MY_LINE", Module7.HostNewClass("Line", "LINE", entity));
+        fixed (char* dxf = "line", name = "entity", circle = "CIRCLE")
         {
             Assert.Equal(1, Module7.IsEntityAutoCadNamedDXFEntity(mine, dxf, null));
             Assert.Equal(1, Module7.IsEntityAutoCadNamedDXFEntity(mine, circle, name));
