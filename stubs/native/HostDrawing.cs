@@ -87,13 +87,6 @@ internal unsafe partial class Module7
         DxfNameText = dxfName == null ? IntPtr.Zero : Marshal.StringToHGlobalUni(dxfName)
     });
 
-    internal static AcDbObjectId HostAddEntity(AcDbDatabase* database, AcRxClass* rxClass)
-    {
-        long entity = HostAdd(new HostObject { Class = (long)rxClass });
-        HostAppendEntity(database, (AcDbEntity*)entity);
-        return new AcDbObjectId { stub = (AcDbStub*)entity };
-    }
-
     internal static void HostErase(AcDbObjectId id) => HostObjectAt(id.stub).Erased = true;
 
     internal static List<long> HostModelSpace(AcDbDatabase* database) => HostObjectAt((void*)HostObjectAt<HostDatabase>(database).ModelSpace).Items;
