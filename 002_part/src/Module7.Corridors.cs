@@ -42,15 +42,16 @@ internal partial class Module7
         self->baseLine.start = start_distance;
         self->baseLine.end = end_distance;
     }
-    // A corridor alignment owns nothing beyond its base line; the corridor data is only referred to.
+    // A corridor alignment owns nothing beyond its base line's vertices, which free as any list
+    // does; the corridor data is only referred to.
     internal static unsafe void sjc(cKrxBase* self) => skf(self);
-    internal static unsafe void skf(cKrxBase* self) => FreePLineVertices(&((cBaseLine*)self)->alignment.pline);
+    internal static unsafe void skf(cKrxBase* self) => DropNamedCadObjectLList((LinkedList*)&((cBaseLine*)self)->alignment.pline);
     /// <summary>
     /// Replaces dest's vertices by a copy of source's and returns how many were copied.
     /// </summary>
     internal static unsafe int sjx(DwgEntityPLine* dest, DwgEntityPLine* source)
     {
-        FreePLineVertices(&dest->pline);
+        DropNamedCadObjectLList((LinkedList*)&dest->pline);
         sPLineVertex** link = &dest->pline.vertices;
         int count = 0;
         for (sPLineVertex* vertex = source->pline.vertices; vertex != null; vertex = vertex->next)
@@ -63,17 +64,6 @@ internal partial class Module7
             count++;
         }
         return count;
-    }
-    private static unsafe void FreePLineVertices(sPLine* pline)
-    {
-        sPLineVertex* vertex = pline->vertices;
-        while (vertex != null)
-        {
-            sPLineVertex* next = vertex->next;
-            @delete(vertex);
-            vertex = next;
-        }
-        pline->vertices = null;
     }
     /// <summary>
     /// The feature lines run from the nearside out, so lane i lies between line i on its nearside

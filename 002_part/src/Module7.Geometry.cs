@@ -67,15 +67,10 @@ internal partial class Module7
         *distance = radius * (toStart ? fromStart : sweep - fromStart);
         return true;
     }
-    /// <summary>
-    /// Distance between two points in the spline's space: in plan for a 2D spline, else in 3D.
-    /// A gap past nearness along one axis is returned as it is, which already fails the test.
-    /// </summary>
+    // Distance between two points in the spline's space: in plan for a 2D spline, else in 3D.
     internal static unsafe double aabt(cSpline* self, sPoint* p1, double nearness, sPoint* p2)
     {
-        double dx = Math.Abs(p2->x - p1->x), dy = Math.Abs(p2->y - p1->y), dz = self->dimensions == 2 ? 0.0 : Math.Abs(p2->z - p1->z);
-        if (dx > nearness || dy > nearness || dz > nearness)
-            return Math.Max(dx, Math.Max(dy, dz));
+        double dx = p2->x - p1->x, dy = p2->y - p1->y, dz = self->dimensions == 2 ? 0.0 : p2->z - p1->z;
         return Math.Sqrt(dx * dx + dy * dy + dz * dz);
     }
     // The transforms multiply onto the right of Matrix, so the last one given acts on a point first.

@@ -5,15 +5,9 @@ internal unsafe partial class Module7
     internal static bool lwo;
     internal static void* lwq;
 
-    internal static void EndUndoBlock()
-    {
-        HostUndoEnd();
-    }
+    internal static void EndUndoBlock() => HostUndoEnd();
 
-    internal static void MarkSubCommandForUndo(int subCommand)
-    {
-        HostUndoMark(subCommand);
-    }
+    internal static void MarkSubCommandForUndo(int subCommand) => HostUndoMark(subCommand);
 
     internal static int FlushCADGraphics()
     {
@@ -22,10 +16,8 @@ internal unsafe partial class Module7
     }
 
     // The colour is given to the entity when it is appended, not here.
-    internal static AcDbText* Construct3DText(Cad3dObjectData* Cad3dObjectData, int RGBColour, char* text, sPoint* position, sPoint* textNormalVector, double size, double widthFactor, double angle)
-    {
-        return HostNewText(text, position, textNormalVector, size, widthFactor, angle);
-    }
+    internal static AcDbText* Construct3DText(Cad3dObjectData* Cad3dObjectData, int RGBColour, char* text, sPoint* position, sPoint* textNormalVector, double size, double widthFactor, double angle) =>
+        HostNewText(text, position, textNormalVector, size, widthFactor, angle);
 
     // New entities go to the model space of the working drawing.
     internal static int AppendNewEntity(Cad3dObjectData* Cad3dObjectData, AcDbEntity* entity, int RGBColour)

@@ -8,7 +8,7 @@ using JsonType = Autodesk.ADPDesktopSDK.JsonValueImpl.ValueType.Type;
 
 // The JSON values of the analytics SDK. A JsonValue is an 8-byte handle to a JsonValueImpl of 88
 // bytes: its ValueType (an int) at 0, a number or bool at 8, a string (std string, UTF-8) at 16,
-// an array (vector of JsonValue slots: first, last, end of storage) at 48, and an object at 72:
+// an array (std vector of JsonValue slots, Module7.Std.cs) at 48, and an object at 72:
 // a pointer to its members, each an ADPString key and a JsonValue (16 bytes) kept in key order,
 // then their count at 80. Numbers are doubles.
 internal unsafe partial class Module7
@@ -93,10 +93,8 @@ internal unsafe partial class Module7
   {
     ulong impl = (ulong) a;
     StdStrFree(JsonString(impl));
-    syw(impl, 0, JsonArrayCount(impl));
+    umt(JsonArray(impl));
     syw(impl, 0, JsonMemberCount(impl));
-    if (*(long*) JsonArray(impl) != 0L)
-      @delete(*(void**) JsonArray(impl));
     if (JsonMembers(impl)[0] != 0L)
       @delete((void*) JsonMembers(impl)[0]);
     syh(a);

@@ -11,7 +11,7 @@ internal unsafe partial class Module7
     {
         adlsdkStatus status = default;
         lwt = LicensingServiceRequest(&status);
-        lws = lwt ? status : default;
+        lws = status;
         lwu = true;
     }
 }

@@ -54,7 +54,7 @@ internal partial class Module7
         DropNamedCadObjectLList(List);
         return AppendNamedCadObjects(List, CivilApplication.ActiveDocument?.AssemblyCollection, null);
     }
-    // With no civil document the drawing has none of them.
+    // With no active document the drawing has none of them.
     private static unsafe int AppendNamedCadObjects(LinkedList* list, IEnumerable<ObjectId> ids, Func<CivilEntity, bool> wanted)
     {
         StructHeader** link = &list->head;

@@ -35,18 +35,12 @@ internal partial class Module7
             Line++;
         return *Line == ';' || *Line == '#' ? 1 : 0;
     }
-    /// <summary>
-    /// Copies the string table's text for ID into Buffer, cut to BufferSize characters with the
-    /// terminator, and returns its length. An unknown ID gives an empty string. Inserts that are
-    /// given replace %1 to %4 in the text.
-    /// </summary>
+    // Copies the string table's text for ID into Buffer, cut to BufferSize characters with the
+    // terminator, and returns its length; an unknown ID gives an empty string. The one caller
+    // passes no inserts.
     internal static unsafe int GetString(int ID, char* Buffer, int BufferSize, char* Insert1, char* Insert2, char* Insert3, char* Insert4)
     {
         string text = StringTable.TryGetValue(ID, out string found) ? found : "";
-        char*[] inserts = { Insert1, Insert2, Insert3, Insert4 };
-        for (int i = 0; i < 4; i++)
-            if (inserts[i] != null)
-                text = text.Replace("%" + (i + 1), new string(inserts[i]));
         int length = Math.Min(text.Length, BufferSize - 1);
         text.AsSpan(0, length).CopyTo(new Span<char>(Buffer, BufferSize));
         Buffer[length] = '\0';

@@ -242,11 +242,15 @@ internal unsafe partial class Module7
       data[size * cs + i] = 0;
   }
 
-  static void CxxStrAssign(void* s, void* right, ulong cs)
+  // Replaces the text by count units; text may lie in s itself.
+  static void CxxStrAssign(void* s, void* text, ulong count, ulong cs)
   {
     *(ulong*) ((byte*) s + 16) = 0UL;
-    CxxStrAppend(s, CxxStrData(right, cs), *(ulong*) ((byte*) right + 16), cs);
+    CxxStrAppend(s, text, count, cs);
   }
+
+  static void CxxStrAssign(void* s, void* right, ulong cs) =>
+    CxxStrAssign(s, CxxStrData(right, cs), *(ulong*) ((byte*) right + 16), cs);
 
   static void CxxStrConstruct(void* s, ulong cs)
   {
@@ -287,8 +291,6 @@ internal unsafe partial class Module7
     return size == CxxStrLen(right, 1UL) &&
       new ReadOnlySpan<byte>(CxxStrData(left, 1UL), (int) size).SequenceEqual(new ReadOnlySpan<byte>(right, (int) size));
   }
-
-  internal static std.rp* uai(std.rp* self, char* _Ptr) => uix(self, _Ptr, CxxStrLen(_Ptr, 2UL));
 
   // Trees
 
@@ -360,9 +362,6 @@ internal unsafe partial class Module7
   internal static void* uzx(std.vq* a, std.rf* _Keyval) => CxxTreeFind(a, _Keyval, &CxxCompareString);
   internal static std.yz* ufl(std.vv* a, ADPString* _Keyval) => (std.yz*) CxxTreeFind(a, _Keyval, &CxxCompareAdpString);
 
-  // Nodes of the ADPString set: links and flags, then the 8-byte string.
-  const ulong CxxAdpStringNodeSize = 40UL;
-
   static void CxxTreeErase(byte* node, delegate*<void*, void> destroy)
   {
     while (node[25] == 0)
@@ -375,10 +374,11 @@ internal unsafe partial class Module7
     }
   }
 
-  // The head node: nil and black, linked to itself.
+  // The head node of the ADPString set (links and flags, then the 8-byte string): nil and black,
+  // linked to itself.
   internal static long vzz(std.abr* a)
   {
-    byte* head = (byte*) @new(CxxAdpStringNodeSize);
+    byte* head = (byte*) @new(40UL);
     *(byte**) head = *(byte**) (head + 8) = *(byte**) (head + 16) = head;
     head[24] = 1;
     head[25] = 1;

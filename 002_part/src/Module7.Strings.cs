@@ -4,9 +4,7 @@ using System.Text;
 using Autodesk.ADPDesktopSDK;
 
 // Strings and paths of the analytics SDK. A std string (std.rf narrow, std.rp wide, which is also
-// what a std::filesystem::path and an SDK Path hold) is 32 bytes: a 16-byte buffer or a heap
-// pointer, then the size, then the capacity; the text sits in the buffer while the capacity is
-// at most 15 narrow or 7 wide units, and is always followed by a terminating zero.
+// what a std::filesystem::path and an SDK Path hold) has the layout in Module7.Std.cs.
 // An ADPString is an 8-byte handle to an ADPStringImpl (40 bytes): the UTF-8 text as a std
 // string, then a heap copy of it as a zero-terminated wide string for sxf.
 internal unsafe partial class Module7
@@ -146,18 +144,16 @@ internal unsafe partial class Module7
 
   internal static std.rp* ual(std.rp* a, std.rp* other) => afxg(a, other);
 
-  // Assigns count units to a path that already holds text.
+  // Assigns count units to a path that already holds text; text may lie in the path itself.
   internal static std.rp* uix(std.rp* a, char* text, ulong count)
   {
-    char* old = *(ulong*) ((byte*) a + 24) > 7UL ? *(char**) a : null;
-    StdWStrInit(a, text, count);
-    if (old != null)
-      @delete((void*) old);
+    CxxStrAssign(a, text, count, 2UL);
     return a;
   }
 
-  internal static std.rp* uqb(std.rp* a, char* text) =>
-    uix(a, text, (ulong) MemoryMarshal.CreateReadOnlySpanFromNullTerminated(text).Length);
+  internal static std.rp* uai(std.rp* self, char* _Ptr) => uix(self, _Ptr, CxxStrLen(_Ptr, 2UL));
+
+  internal static std.rp* uqb(std.rp* a, char* text) => uai(a, text);
 
   internal static int tcw(Path* p1, Path* p2) => tzu((std.rp*) p1, (std.rp*) p2);
 

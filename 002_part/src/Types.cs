@@ -303,8 +303,8 @@ namespace nlohmann
 }
 internal struct resbuf { }
 internal unsafe struct sMatrix { public fixed double m[16]; } // row r, column c at m[r * 4 + c]; points are columns
-internal unsafe struct sPLine { public sPLineVertex* vertices; }
-internal unsafe struct sPLineVertex { public sPoint point; public double bulge; public sPLineVertex* next; }
+internal unsafe struct sPLine { public sPLineVertex* vertices; } // a list: a vertex starts with its link, as every list entry
+internal unsafe struct sPLineVertex { public sPLineVertex* next; public sPoint point; public double bulge; }
 internal struct sPoint { public double x, y, z; }
 namespace std
 {
