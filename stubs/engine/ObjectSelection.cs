@@ -9,10 +9,11 @@ internal unsafe partial class Module7
     // PickedPoint and Option to 0. Both give 1; a cancelled or unreadable pick gives -1.
     internal static int UserSelectObject(int ForVerticalClearance, int ForBodyImport, char* Options, int PromptID, int ErrTextID, int allowNone, char* prompt, int* Option, LinkedList* FollowPts, sPoint* PickedPoint, PathHeader** PickedPath, sPoint* pickedNormal, CADObjectIdentifier* PickedObject, char* pickedLayer, char* PickedBlockName, int pickedBlockNameSize)
     {
+        // The one caller passes no prompt of its own.
         char* buf = stackalloc char[1024];
         fixed (char* select = "Select object: ")
         {
-            if (acedGetString(1, prompt != null ? prompt : select, buf, 1024) != RTNORM)
+            if (acedGetString(1, select, buf, 1024) != HostOk)
                 return -1;
         }
         string pick = new string(buf).Trim();

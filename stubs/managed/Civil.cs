@@ -19,14 +19,14 @@ namespace Autodesk.Civil.ApplicationServices
     {
         public CivilDocument(Database database)
         {
-            Styles = new StylesRoot(database);
+            Styles = new DocumentStyles(database);
             SurfaceCollection = new CivilObjectCollection(database);
             CorridorCollection = new CivilObjectCollection(database);
             AssemblyCollection = new CivilObjectCollection(database);
             AlignmentCollection = new CivilObjectCollection(database);
         }
 
-        public StylesRoot Styles { get; }
+        public DocumentStyles Styles { get; }
         public CivilObjectCollection SurfaceCollection { get; }
         public CivilObjectCollection CorridorCollection { get; }
         public CivilObjectCollection AssemblyCollection { get; }
@@ -39,9 +39,9 @@ namespace Autodesk.Civil.DatabaseServices.Styles
 {
     public enum AlignmentDisplayStyleType { }
 
-    public class StylesRoot
+    public class DocumentStyles
     {
-        internal StylesRoot(Database database) { AlignmentStyles = new AlignmentStyleCollection(database); }
+        internal DocumentStyles(Database database) { AlignmentStyles = new AlignmentStyleCollection(database); }
 
         public AlignmentStyleCollection AlignmentStyles { get; }
         public LabelStylesNode LabelStyles { get; } = new LabelStylesNode();
@@ -50,8 +50,6 @@ namespace Autodesk.Civil.DatabaseServices.Styles
     public class StyleCollectionBase
     {
         protected readonly Dictionary<string, ObjectId> ids = new Dictionary<string, ObjectId>();
-
-        public int Count => ids.Count;
 
         // A missing name throws, as the host's does.
         public ObjectId this[string name] =>
@@ -106,10 +104,10 @@ namespace Autodesk.Civil.DatabaseServices.Styles
 
     public class LabelStyle
     {
-        public LabelStyleComponent Label { get; } = new LabelStyleComponent();
+        public LabelPart Label { get; } = new LabelPart();
     }
 
-    public class LabelStyleComponent
+    public class LabelPart
     {
         public Property<bool> Visibility { get; } = new Property<bool> { Value = true };
     }

@@ -13,7 +13,7 @@ namespace Autodesk.Civil
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public enum AlignmentType { Centerline, Offset, CurbReturn, Utility, Rail }
+    public enum AlignmentType { Centerline, Offset }
 
     public class CivilObjectCollection : IEnumerable<ObjectId>
     {
@@ -21,8 +21,6 @@ namespace Autodesk.Civil.DatabaseServices
         private readonly List<ObjectId> ids = new List<ObjectId>();
 
         internal CivilObjectCollection(Database database) { this.database = database; }
-
-        public int Count => ids.Count;
 
         // The host's part: puts an object into the drawing and hands back its id.
         public ObjectId Add(CivilEntity entity)
@@ -40,7 +38,7 @@ namespace Autodesk.Civil.DatabaseServices
     {
         public CivilEntity(RXClass rxClass, string name) : base(rxClass) { Name = name; }
 
-        public string Name { get; set; }
+        public string Name { get; }
     }
 
     public class Surface : CivilEntity
@@ -72,6 +70,6 @@ namespace Autodesk.Civil.DatabaseServices
 
         public Alignment(string name, AlignmentType type) : base(Class, name) { AlignmentType = type; }
 
-        public AlignmentType AlignmentType { get; set; }
+        public AlignmentType AlignmentType { get; }
     }
 }

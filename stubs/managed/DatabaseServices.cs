@@ -8,7 +8,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
 {
     public enum OpenMode { ForRead, ForWrite }
 
-    public readonly struct ObjectId : IEquatable<ObjectId>
+    // Ids compare by handle, as a struct's fields do by default.
+    public readonly struct ObjectId
     {
         public static readonly ObjectId Null = default;
 
@@ -16,11 +17,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public long Handle { get; }
         public bool IsNull => Handle == 0;
-        public bool Equals(ObjectId other) => Handle == other.Handle;
-        public override bool Equals(object obj) => obj is ObjectId other && Equals(other);
-        public override int GetHashCode() => Handle.GetHashCode();
-        public static bool operator ==(ObjectId a, ObjectId b) => a.Equals(b);
-        public static bool operator !=(ObjectId a, ObjectId b) => !a.Equals(b);
     }
 
     public class DBObject

@@ -39,7 +39,7 @@ internal unsafe partial class Module7
     }
 
     static readonly List<HostObject> hostObjects = new List<HostObject>();
-    internal static long HostWorkingDatabaseHandle;
+    static long hostWorkingDatabase;
 
     static long HostAdd(HostObject o)
     {
@@ -61,7 +61,7 @@ internal unsafe partial class Module7
         db.LayerTable = HostNewTable(h, "0");
         db.LinetypeTable = HostNewTable(h, "Continuous");
         db.ModelSpace = HostObjectAt((void*)db.BlockTable).Items[0];
-        HostWorkingDatabaseHandle = h;
+        hostWorkingDatabase = h;
         return (AcDbDatabase*)h;
     }
 
@@ -91,7 +91,7 @@ internal unsafe partial class Module7
 
     internal static List<long> HostModelSpace(AcDbDatabase* database) => HostObjectAt((void*)HostObjectAt<HostDatabase>(database).ModelSpace).Items;
 
-    internal static AcDbDatabase* HostWorkingDatabase() => (AcDbDatabase*)HostWorkingDatabaseHandle;
+    internal static AcDbDatabase* HostWorkingDatabase() => (AcDbDatabase*)hostWorkingDatabase;
 
     internal static Acad.ErrorStatus HostAppendEntity(AcDbDatabase* database, AcDbEntity* entity)
     {

@@ -6,7 +6,8 @@ using System.Collections.Generic;
 
 internal unsafe partial class Module7
 {
-    internal const int RTNORM = 5100, RTNONE = 5000, RTERROR = -5001, RTCAN = -5002, RTINPUTTRUNCATED = -5008;
+    // The result codes of the command line and of the display requests.
+    internal const int HostOk = 5100, HostNone = 5000, HostError = -5001, HostCancelled = -5002, HostTruncated = -5008;
 
     internal sealed class HostView
     {
@@ -37,7 +38,7 @@ internal unsafe partial class Module7
         for (int i = 0; i < n; i++)
             buf[i] = text[i];
         buf[n] = '\0';
-        return n < text.Length ? RTINPUTTRUNCATED : RTNORM;
+        return n < text.Length ? HostTruncated : HostOk;
     }
 
     // An empty reply is no keyword at all.
@@ -45,10 +46,10 @@ internal unsafe partial class Module7
     {
         string line = HostReadLine(prompt);
         if (line == null)
-            return RTCAN;
+            return HostCancelled;
         line = line.Trim();
         int status = HostReturnText(line, buf, size);
-        return line.Length == 0 ? RTNONE : status;
+        return line.Length == 0 ? HostNone : status;
     }
 
     // Unless cronly is set, a space ends the string as Enter does.
@@ -56,26 +57,26 @@ internal unsafe partial class Module7
     {
         string line = HostReadLine(prompt);
         if (line == null)
-            return RTCAN;
+            return HostCancelled;
         if (cronly == 0 && line.IndexOf(' ') >= 0)
             line = line.Substring(0, line.IndexOf(' '));
         return HostReturnText(line, buf, size);
     }
 
     // Hands back the last reply that the command line read.
-    internal static int acedGetInput(char* buf, ulong size) => hostLastInput == null ? RTERROR : HostReturnText(hostLastInput.Trim(), buf, size);
+    internal static int acedGetInput(char* buf, ulong size) => hostLastInput == null ? HostError : HostReturnText(hostLastInput.Trim(), buf, size);
 
     internal static int acedSSSetFirst(long pset, long unused)
     {
         HostRequests.Add("SSSetFirst " + pset + " " + unused);
-        return RTNORM;
+        return HostOk;
     }
 
     // A null entity redraws the whole drawing.
     internal static int acedRedraw(long* ent, int mode)
     {
         HostRequests.Add("Redraw " + (ent == null ? 0 : *ent) + " " + mode);
-        return RTNORM;
+        return HostOk;
     }
 
     internal static void acedPostCommandPrompt() => HostRequests.Add("PostCommandPrompt");

@@ -16,30 +16,27 @@ internal unsafe partial class Module7
 
     internal static void acHeapFree(long heap, void* p) => NativeMemory.Free(p);
 
-    // Arrays start with room for initPhysicalLength items and grow by 8.
-    internal static bcc* zzk(bcc* self, int initPhysicalLength)
+    // Both arrays are a data pointer, then the physical, logical and grow lengths. They start with
+    // room for initPhysicalLength items and grow by 8.
+    static void* HostArrayInit(void* self, int initPhysicalLength, int itemSize)
     {
-        self->data = initPhysicalLength > 0 ? (AcDMMWideString*)NativeMemory.AllocZeroed((nuint)initPhysicalLength, 24) : null;
-        self->physicalLength = initPhysicalLength;
-        self->logicalLength = 0;
-        self->growLength = 8;
+        *(void**)self = initPhysicalLength > 0 ? NativeMemory.AllocZeroed((nuint)initPhysicalLength, (nuint)itemSize) : null;
+        int* lengths = (int*)((void**)self + 1);
+        lengths[0] = initPhysicalLength;
+        lengths[1] = 0;
+        lengths[2] = 8;
         return self;
     }
 
-    internal static bdd* zzp(bdd* self, int initPhysicalLength)
-    {
-        self->data = initPhysicalLength > 0 ? (AcDMMEPlotProperty*)NativeMemory.AllocZeroed((nuint)initPhysicalLength, 64) : null;
-        self->physicalLength = initPhysicalLength;
-        self->logicalLength = 0;
-        self->growLength = 8;
-        return self;
-    }
+    internal static bcc* zzk(bcc* self, int initPhysicalLength) => (bcc*)HostArrayInit(self, initPhysicalLength, 24);
+
+    internal static bdd* zzp(bdd* self, int initPhysicalLength) => (bdd*)HostArrayInit(self, initPhysicalLength, 64);
 
     static char* HostCopyText(char* text)
     {
         if (text == null)
             return null;
-        int n = new ReadOnlySpan<char>(text, int.MaxValue).IndexOf('\0') + 1;
+        int n = lstrlenW(text) + 1;
         char* copy = (char*)acHeapAlloc(0, (ulong)n * 2);
         Buffer.MemoryCopy(text, copy, n * 2, n * 2);
         return copy;
@@ -93,10 +90,6 @@ internal unsafe partial class Module7
 
     internal static void abtc(AcEditorReactor* reactor) => HostReactors.Remove((long)reactor);
 
-    // A module is attached once; attaching it again keeps the first handles.
-    internal static bool abef(CAcExtensionModule* module, HINSTANCE__* hExtInst, HINSTANCE__* hResInst)
-    {
-        HostExtensionModules.TryAdd((long)module, ((long)hExtInst, (long)hResInst));
-        return true;
-    }
+    // A module is attached once; attaching it again fails and keeps the first handles.
+    internal static bool abef(CAcExtensionModule* module, HINSTANCE__* hExtInst, HINSTANCE__* hResInst) => HostExtensionModules.TryAdd((long)module, ((long)hExtInst, (long)hResInst));
 }

@@ -55,8 +55,6 @@ internal unsafe partial class Module7
 
     internal static int lstrlenW(char* lpString)
     {
-        if (lpString == null)
-            return 0;
         int length = 0;
         while (lpString[length] != '\0')
             length++;
@@ -156,11 +154,11 @@ internal unsafe partial class Module7
 
     [ThreadStatic] private static char* wcstokNext;
 
-    // A zero context keeps the position per thread, as the two-argument form does.
+    // Every caller passes a zero context, so the position is kept per thread, as the two-argument
+    // form does.
     internal static char* wcstok(char* _String, char* _Delimiter, nint _Context)
     {
-        char** next = _Context == 0 ? null : (char**)_Context;
-        char* s = _String != null ? _String : next != null ? *next : wcstokNext;
+        char* s = _String != null ? _String : wcstokNext;
         char* token = null;
         if (s != null)
         {
@@ -175,10 +173,7 @@ internal unsafe partial class Module7
                     *s++ = '\0';
             }
         }
-        if (next != null)
-            *next = s;
-        else
-            wcstokNext = s;
+        wcstokNext = s;
         return token;
     }
 
@@ -219,11 +214,8 @@ internal unsafe partial class Module7
     // The message buffer comes from the C heap, as FormatMessageW allocates it.
     internal static void __std_system_error_deallocate_message(long _Message) => abme((void*)_Message);
 
-    private static std._Generic_error_category* genericCategory;
-    private static std._System_error_category* systemCategory;
-
     // A category is its (empty) vtable slot, then its address tag at offset 8: 3 for generic, 7
-    // for system.
+    // for system. Each is made once, with the class, so every caller gets the same one.
     private static void* NewCategory(ulong tag)
     {
         void* category = NativeMemory.AllocZeroed(16);
@@ -231,19 +223,12 @@ internal unsafe partial class Module7
         return category;
     }
 
-    internal static std._Generic_error_category* abjt()
-    {
-        if (genericCategory == null)
-            genericCategory = (std._Generic_error_category*)NewCategory(3);
-        return genericCategory;
-    }
+    private static readonly std._Generic_error_category* genericCategory = (std._Generic_error_category*)NewCategory(3);
+    private static readonly std._System_error_category* systemCategory = (std._System_error_category*)NewCategory(7);
 
-    internal static std._System_error_category* abju()
-    {
-        if (systemCategory == null)
-            systemCategory = (std._System_error_category*)NewCategory(7);
-        return systemCategory;
-    }
+    internal static std._Generic_error_category* abjt() => genericCategory;
+
+    internal static std._System_error_category* abju() => systemCategory;
 
     // ios_base::setf(flags, mask): returns the flags as they were.
     internal static int abjp(std.ios_base* _Iosbase, int _Newfmtflags, int _Mask)

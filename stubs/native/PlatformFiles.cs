@@ -164,7 +164,7 @@ internal unsafe partial class Module7
         {
             return null;
         }
-        if (count == 0 && _MaxCount > 1)
+        if (count == 0)
             return null;
         _Buffer[count] = '\0';
         return _Buffer;

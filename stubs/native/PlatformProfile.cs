@@ -54,47 +54,18 @@ internal unsafe partial class Module7
         return value;
     }
 
-    // A null section lists the section names, a null key the section's keys: each ends with a
-    // terminator and the list with one more. Returns the characters copied without the final
-    // terminator; a list cut short returns nSize - 2, a value cut short nSize - 1.
+    // The value, or else the default without its trailing blanks, cut to fit the buffer; returns
+    // the characters copied.
     internal static uint GetPrivateProfileStringW(char* lpAppName, char* lpKeyName, char* lpDefault, char* lpReturnedString, uint nSize, char* lpFileName)
     {
         if (nSize == 0)
             return 0;
-        string text;
-        uint copied;
-        if (lpAppName == null || lpKeyName == null)
-        {
-            List<string> lines = ReadProfile(new string(lpFileName));
-            List<string> names = new List<string>();
-            if (lpAppName == null)
-                names = lines.ConvertAll(SectionName);
-            else
-            {
-                int start = FindSection(lines, new string(lpAppName), out int end);
-                if (start >= 0)
-                    names = lines.GetRange(start + 1, end - start - 1).ConvertAll(KeyName);
-            }
-            names.RemoveAll(n => n == null);
-            text = string.Concat(names.ConvertAll(n => n + "\0"));
-            copied = (uint)text.Length;
-            if (text.Length + 1 > nSize)
-            {
-                copied = nSize < 2 ? 0 : nSize - 2;
-                text = nSize < 2 ? "" : text.Substring(0, (int)copied) + "\0";
-            }
-        }
-        else
-        {
-            // The default loses its trailing blanks.
-            text = ProfileValue(lpAppName, lpKeyName, lpFileName) ?? (lpDefault == null ? "" : new string(lpDefault).TrimEnd(' ', '\t'));
-            if (text.Length > nSize - 1)
-                text = text.Substring(0, (int)nSize - 1);
-            copied = (uint)text.Length;
-        }
+        string text = ProfileValue(lpAppName, lpKeyName, lpFileName) ?? (lpDefault == null ? "" : new string(lpDefault).TrimEnd(' ', '\t'));
+        if (text.Length > nSize - 1)
+            text = text.Substring(0, (int)nSize - 1);
         text.AsSpan().CopyTo(new Span<char>(lpReturnedString, text.Length));
         lpReturnedString[text.Length] = '\0';
-        return copied;
+        return (uint)text.Length;
     }
 
     // Reads a decimal number with an optional sign, or hex after "0x", up to the first other
@@ -123,8 +94,8 @@ internal unsafe partial class Module7
         return (uint)(sign * (int)result);
     }
 
-    // A null key removes the section, a null value removes the key; a new key goes after the
-    // section's last line, a new section at the end of the file.
+    // A null key removes the section; the value is never null, as the one caller writes it
+    // hex-encoded. A new key goes after the section's last line, a new section at the end.
     internal static int WritePrivateProfileStringW(char* lpAppName, char* lpKeyName, char* lpString, char* lpFileName)
     {
         if (lpAppName == null)
@@ -152,18 +123,16 @@ internal unsafe partial class Module7
         {
             string key = new string(lpKeyName);
             int at = start < 0 ? -1 : FindKey(lines, start, end, key);
-            string entry = lpString == null ? null : key + "=" + new string(lpString);
-            if (at >= 0 && entry == null)
-                lines.RemoveAt(at);
-            else if (at >= 0)
+            string entry = key + "=" + new string(lpString);
+            if (at >= 0)
                 lines[at] = entry;
-            else if (entry != null && start >= 0)
+            else if (start >= 0)
             {
                 while (end > start + 1 && lines[end - 1].Trim().Length == 0)
                     end--;
                 lines.Insert(end, entry);
             }
-            else if (entry != null)
+            else
             {
                 lines.Add("[" + section + "]");
                 lines.Add(entry);

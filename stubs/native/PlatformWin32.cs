@@ -32,24 +32,15 @@ internal unsafe partial class Module7
     internal static void EnterCriticalSection(_RTL_CRITICAL_SECTION* lpCriticalSection) => Monitor.Enter(criticalSections[(nint)lpCriticalSection]);
     internal static void LeaveCriticalSection(_RTL_CRITICAL_SECTION* lpCriticalSection) => Monitor.Exit(criticalSections[(nint)lpCriticalSection]);
 
-    private static int InvalidHandle()
-    {
-        lastError = 6;
-        return 0;
-    }
-
+    // The callers pass only handles they hold, never 0.
     internal static int SetEvent(void* hEvent)
     {
-        if (hEvent == null || GCHandle.FromIntPtr((nint)hEvent).Target is not EventWaitHandle signal)
-            return InvalidHandle();
-        signal.Set();
+        ((EventWaitHandle)GCHandle.FromIntPtr((nint)hEvent).Target).Set();
         return 1;
     }
 
     internal static int CloseHandle(ulong hObject)
     {
-        if (hObject == 0)
-            return InvalidHandle();
         GCHandle handle = GCHandle.FromIntPtr((nint)hObject);
         (handle.Target as IDisposable)?.Dispose();
         handle.Free();
@@ -123,7 +114,6 @@ internal unsafe partial class Module7
         [2] = "The system cannot find the file specified.",
         [3] = "The system cannot find the path specified.",
         [5] = "Access is denied.",
-        [6] = "The handle is invalid.",
         [80] = "The file exists.",
         [82] = "The directory or file cannot be created.",
         [87] = "The parameter is incorrect.",
@@ -211,15 +201,10 @@ internal unsafe partial class Module7
         return 1;
     }
 
-    private static ATL.IAtlStringMgr* stringManager;
+    // The process's one string manager, made with the class.
+    private static readonly ATL.IAtlStringMgr* stringManager = StringMgrInterface((ATL.CAtlStringMgr*)NativeMemory.AllocZeroed(8));
 
-    // The process's one string manager.
-    internal static ATL.IAtlStringMgr* AfxGetStringManager()
-    {
-        if (stringManager == null)
-            stringManager = StringMgrInterface((ATL.CAtlStringMgr*)NativeMemory.AllocZeroed(8));
-        return stringManager;
-    }
+    internal static ATL.IAtlStringMgr* AfxGetStringManager() => stringManager;
 
     internal static void AfxThrowMemoryException() => throw new OutOfMemoryException();
     internal static void AfxThrowOleException(int sc) => throw new COMException(null, sc);
