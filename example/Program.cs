@@ -43,8 +43,8 @@ unsafe
 
     var civil = new Autodesk.Civil.ApplicationServices.CivilDocument(HostApplicationServices.WorkingDatabase);
     Autodesk.Civil.ApplicationServices.CivilApplication.ActiveDocument = civil;
-    civil.SurfaceCollection.Add(new Autodesk.Civil.DatabaseServices.Surface("Existing ground"));
-    civil.SurfaceCollection.Add(new Autodesk.Civil.DatabaseServices.Surface("Design"));
+    civil.Surfaces.Add(new Autodesk.Civil.DatabaseServices.Surface("Existing ground"));
+    civil.Surfaces.Add(new Autodesk.Civil.DatabaseServices.Surface("Design"));
     LinkedList surfaces;
     Module7.InitLinkedList(&surfaces);
     Module7._impListCadObjectsOfType(null, 100, &surfaces);

@@ -41,18 +41,18 @@ internal partial class Module7
     internal static unsafe int ListOfSurfacesCivil3D(DrawingSettings* Dwg, LinkedList* List, bool includeVolumeSurfaces)
     {
         CivilDocument document = CivilApplication.ActiveDocument;
-        return AppendNamedCadObjects(List, document?.SurfaceCollection, entity => includeVolumeSurfaces || !((Surface)entity).IsVolumeSurface);
+        return AppendNamedCadObjects(List, document?.Surfaces, entity => includeVolumeSurfaces || !((Surface)entity).IsVolume);
     }
     // The corridor and assembly lists are emptied first, so they hold just the drawing's ones.
     internal static unsafe int ListOfCorridors(DrawingSettings* Dwg, LinkedList* List)
     {
         DropNamedCadObjectLList(List);
-        return AppendNamedCadObjects(List, CivilApplication.ActiveDocument?.CorridorCollection, null);
+        return AppendNamedCadObjects(List, CivilApplication.ActiveDocument?.Corridors, null);
     }
     internal static unsafe int ListOfAssemblies(DrawingSettings* Dwg, LinkedList* List)
     {
         DropNamedCadObjectLList(List);
-        return AppendNamedCadObjects(List, CivilApplication.ActiveDocument?.AssemblyCollection, null);
+        return AppendNamedCadObjects(List, CivilApplication.ActiveDocument?.Assemblies, null);
     }
     // With no active document the drawing has none of them.
     private static unsafe int AppendNamedCadObjects(LinkedList* list, IEnumerable<ObjectId> ids, Func<CivilEntity, bool> wanted)
@@ -90,15 +90,15 @@ internal partial class Module7
         CivilDocument document = CivilApplication.ActiveDocument;
         if (document == null)
             return -1;
-        foreach (ObjectId id in document.AlignmentCollection)
+        foreach (ObjectId id in document.Alignments)
         {
             if (id.Handle != *(long*)AlignmentId)
                 continue;
             using (Transaction tr = HostApplicationServices.WorkingDatabase.TransactionManager.StartOpenCloseTransaction())
-                return (int)((Alignment)tr.GetObject(id, OpenMode.ForRead)).AlignmentType;
+                return (int)((Alignment)tr.GetObject(id, OpenMode.ForRead)).Kind;
         }
         return -1;
     }
     // Drawing units per metre, the unit the module stores lengths in.
-    internal static double GetDBUToDUFactor() => CivilApplication.ActiveDocument?.DrawingUnits == DrawingUnitType.Feet ? 1.0 / 0.3048 : 1.0;
+    internal static double GetDBUToDUFactor() => CivilApplication.ActiveDocument?.Units == LengthUnit.Foot ? 1.0 / 0.3048 : 1.0;
 }

@@ -20,18 +20,18 @@ namespace Autodesk.Civil.ApplicationServices
         public CivilDocument(Database database)
         {
             Styles = new DocumentStyles(database);
-            SurfaceCollection = new CivilObjectCollection(database);
-            CorridorCollection = new CivilObjectCollection(database);
-            AssemblyCollection = new CivilObjectCollection(database);
-            AlignmentCollection = new CivilObjectCollection(database);
+            Surfaces = new CivilObjectCollection(database);
+            Corridors = new CivilObjectCollection(database);
+            Assemblies = new CivilObjectCollection(database);
+            Alignments = new CivilObjectCollection(database);
         }
 
         public DocumentStyles Styles { get; }
-        public CivilObjectCollection SurfaceCollection { get; }
-        public CivilObjectCollection CorridorCollection { get; }
-        public CivilObjectCollection AssemblyCollection { get; }
-        public CivilObjectCollection AlignmentCollection { get; }
-        public DrawingUnitType DrawingUnits { get; set; } = DrawingUnitType.Meters;
+        public CivilObjectCollection Surfaces { get; }
+        public CivilObjectCollection Corridors { get; }
+        public CivilObjectCollection Assemblies { get; }
+        public CivilObjectCollection Alignments { get; }
+        public LengthUnit Units { get; set; } = LengthUnit.Metre;
     }
 }
 
@@ -109,10 +109,10 @@ namespace Autodesk.Civil.DatabaseServices.Styles
 
     public class LabelPart
     {
-        public Property<bool> Visibility { get; } = new Property<bool> { Value = true };
+        public Setting<bool> Visibility { get; } = new Setting<bool> { Value = true };
     }
 
-    public class Property<T>
+    public class Setting<T>
     {
         public T Value { get; set; }
     }

@@ -8,12 +8,12 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace Autodesk.Civil
 {
-    public enum DrawingUnitType { Feet, Meters }
+    public enum LengthUnit { Foot, Metre }
 }
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public enum AlignmentType { Centerline, Offset }
+    public enum AlignmentKind { Centre, Offset }
 
     public class CivilObjectCollection : IEnumerable<ObjectId>
     {
@@ -45,9 +45,9 @@ namespace Autodesk.Civil.DatabaseServices
     {
         private static readonly RXClass Class = new RXClass("Surface", "SURFACE", null);
 
-        public Surface(string name, bool isVolumeSurface = false) : base(Class, name) { IsVolumeSurface = isVolumeSurface; }
+        public Surface(string name, bool isVolume = false) : base(Class, name) { IsVolume = isVolume; }
 
-        public bool IsVolumeSurface { get; }
+        public bool IsVolume { get; }
     }
 
     public class Corridor : CivilEntity
@@ -68,8 +68,8 @@ namespace Autodesk.Civil.DatabaseServices
     {
         private static readonly RXClass Class = new RXClass("Alignment", "ALIGNMENT", null);
 
-        public Alignment(string name, AlignmentType type) : base(Class, name) { AlignmentType = type; }
+        public Alignment(string name, AlignmentKind type) : base(Class, name) { Kind = type; }
 
-        public AlignmentType AlignmentType { get; }
+        public AlignmentKind Kind { get; }
     }
 }

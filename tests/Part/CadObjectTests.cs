@@ -38,7 +38,7 @@ public unsafe class CadObjectTests
     {
         CivilDocument doc = NewDrawing();
         Assert.Equal(1e6, Module7.UnitsFactor(), 6);
-        doc.DrawingUnits = Autodesk.Civil.DrawingUnitType.Feet;
+        doc.Units = Autodesk.Civil.LengthUnit.Foot;
         Assert.Equal(1e6 / 0.3048, Module7.UnitsFactor(), 6);
     }
 
@@ -46,11 +46,11 @@ public unsafe class CadObjectTests
     public void SurfacesCorridorsAndAssembliesOfTheDrawingAreListed()
     {
         CivilDocument doc = NewDrawing();
-        doc.SurfaceCollection.Add(new Surface("EG"));
-        doc.SurfaceCollection.Add(new Surface("Cut", true));
-        ObjectId c1 = doc.CorridorCollection.Add(new Corridor("C1"));
-        doc.AssemblyCollection.Add(new Assembly("A1"));
-        doc.AssemblyCollection.Add(new Assembly("A2"));
+        doc.Surfaces.Add(new Surface("EG"));
+        doc.Surfaces.Add(new Surface("Cut", true));
+        ObjectId c1 = doc.Corridors.Add(new Corridor("C1"));
+        doc.Assemblies.Add(new Assembly("A1"));
+        doc.Assemblies.Add(new Assembly("A2"));
         LinkedList list;
         Module7.InitLinkedList(&list);
         Assert.Equal(1, Module7._impListCadObjectsOfType(null, 400, &list));
@@ -151,7 +151,7 @@ public unsafe class CadObjectTests
     [Fact]
     public void LabelVisibilitySwitchesAndReportsTheFormerState()
     {
-        Property<bool> visibility = NewDrawing().Styles.LabelStyles.DefaultLabelStyle.Label.Visibility;
+        Setting<bool> visibility = NewDrawing().Styles.LabelStyles.DefaultLabelStyle.Label.Visibility;
         Assert.True(Module7.SetCivil3DLabelVisibility(false));
         Assert.False(visibility.Value);
         Assert.False(Module7.SetCivil3DLabelVisibility(false));
@@ -162,9 +162,9 @@ public unsafe class CadObjectTests
     [Fact]
     public void AlignmentTypeMustMatchUnlessAnyIsAccepted()
     {
-        long handle = NewDrawing().AlignmentCollection.Add(new Alignment("AL", AlignmentType.Offset)).Handle, missing = handle + 100;
-        Assert.True(Module7.ValidateAlignmentType((AcDbObjectId*)&handle, (int)AlignmentType.Offset));
-        Assert.False(Module7.ValidateAlignmentType((AcDbObjectId*)&handle, (int)AlignmentType.Centerline));
+        long handle = NewDrawing().Alignments.Add(new Alignment("AL", AlignmentKind.Offset)).Handle, missing = handle + 100;
+        Assert.True(Module7.ValidateAlignmentType((AcDbObjectId*)&handle, (int)AlignmentKind.Offset));
+        Assert.False(Module7.ValidateAlignmentType((AcDbObjectId*)&handle, (int)AlignmentKind.Centre));
         Assert.True(Module7.ValidateAlignmentType((AcDbObjectId*)&missing, -1));
     }
 
