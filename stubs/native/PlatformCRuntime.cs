@@ -32,26 +32,12 @@ internal unsafe partial class Module7
 
     internal static int _dsign(double _X) => BitConverter.DoubleToInt64Bits(_X) < 0 ? 1 : 0;
 
-    // Copies with the same checks as the memmove twins (aafh, aafz, aais, MoveMemorySafe).
-    private static int CheckedCopy(void* _Destination, ulong _DestinationSize, void* _Source, ulong _SourceSize)
-    {
-        if (_SourceSize == 0)
-            return 0;
-        int error = _Destination == null || _Source == null ? 22 : _DestinationSize < _SourceSize ? 34 : 0;
-        if (error != 0)
-        {
-            *_errno() = error;
-            _invalid_parameter_noinfo();
-            return error;
-        }
-        Buffer.MemoryCopy(_Source, _Destination, _DestinationSize, _SourceSize);
-        return 0;
-    }
-
-    internal static int aafi(void* _Destination, ulong _DestinationSize, void* _Source, ulong _SourceSize) => CheckedCopy(_Destination, _DestinationSize, _Source, _SourceSize);
-    internal static int aafy(void* _Destination, ulong _DestinationSize, void* _Source, ulong _SourceSize) => CheckedCopy(_Destination, _DestinationSize, _Source, _SourceSize);
-    internal static int aait(void* _Destination, ulong _DestinationSize, void* _Source, ulong _SourceSize) => CheckedCopy(_Destination, _DestinationSize, _Source, _SourceSize);
-    internal static int aaxr(void* _Destination, ulong _DestinationSize, void* _Source, ulong _SourceSize) => CheckedCopy(_Destination, _DestinationSize, _Source, _SourceSize);
+    // memcpy_s: each is its memmove_s twin, with the same checks, which also copies correctly when
+    // the two regions overlap.
+    internal static int aafi(void* _Destination, ulong _DestinationSize, void* _Source, ulong _SourceSize) => aafh(_Destination, _DestinationSize, _Source, _SourceSize);
+    internal static int aafy(void* _Destination, ulong _DestinationSize, void* _Source, ulong _SourceSize) => aafz(_Destination, _DestinationSize, _Source, _SourceSize);
+    internal static int aait(void* _Destination, ulong _DestinationSize, void* _Source, ulong _SourceSize) => aais(_Destination, _DestinationSize, _Source, _SourceSize);
+    internal static int aaxr(void* _Destination, ulong _DestinationSize, void* _Source, ulong _SourceSize) => MoveMemorySafe(_Destination, _DestinationSize, _Source, _SourceSize);
 
     internal static int lstrlenW(char* lpString)
     {
