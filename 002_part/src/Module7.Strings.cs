@@ -151,9 +151,7 @@ internal unsafe partial class Module7
     return a;
   }
 
-  internal static std.rp* uai(std.rp* self, char* _Ptr) => uix(self, _Ptr, CxxStrLen(_Ptr, 2UL));
-
-  internal static std.rp* uqb(std.rp* a, char* text) => uai(a, text);
+  internal static std.rp* uqb(std.rp* a, char* text) => uai(a, text, CxxStrLen(text, 2UL));
 
   internal static int tcw(Path* p1, Path* p2) => tzu((std.rp*) p1, (std.rp*) p2);
 
