@@ -78,15 +78,18 @@ internal unsafe partial class Module7
     return where;
   }
 
-  // Appends a bitwise copy of size bytes at value, taken before the storage can move.
-  static byte* CxxVecPush(void* v, void* value, ulong size)
+  // Inserts a bitwise copy of size bytes at value before where; value is read before the storage
+  // can move.
+  static byte* CxxVecInsert(void* v, byte* where, void* value, ulong size)
   {
     byte* copy = stackalloc byte[(int) size];
     memmove(copy, value, size);
-    byte* slot = CxxVecOpen(v, ((byte**) v)[1], size);
+    byte* slot = CxxVecOpen(v, where, size);
     memmove(slot, copy, size);
     return slot;
   }
+
+  static byte* CxxVecPush(void* v, void* value, ulong size) => CxxVecInsert(v, ((byte**) v)[1], value, size);
 
   static void CxxDestroyJsonValue(void* p) => szu((JsonValue*) p);
   static void CxxDestroyAdpString(void* p) => vxb(null, (ADPString*) p);
@@ -163,31 +166,26 @@ internal unsafe partial class Module7
 
   internal static std.bos* aalh(std.boy* a, std.box* _Pnext) => (std.bos*) CxxVecPush(a, _Pnext, 16UL);
 
-  // Inserts a copy of _Val before _Where; the source is read before the storage can move.
-  internal static std.wn* ugn(std.uz* a, std.wn* result, std.nq _Where, JsonValue* _Val)
+  // Inserts a copy of _Val before where; the source is read before the storage can move.
+  static JsonValue* CxxJsonInsert(std.uz* a, byte* where, JsonValue* _Val)
   {
     long source = *(long*) _Val;
-    byte* slot = CxxVecOpen(a, *(byte**) &_Where, 8UL);
-    vqc(null, (JsonValue*) slot, (JsonValue*) &source);
-    *(long*) result = (long) slot;
+    JsonValue* slot = (JsonValue*) CxxVecOpen(a, where, 8UL);
+    vqc(null, slot, (JsonValue*) &source);
+    return slot;
+  }
+
+  internal static std.wn* ugn(std.uz* a, std.wn* result, std.nq _Where, JsonValue* _Val)
+  {
+    *(long*) result = (long) CxxJsonInsert(a, *(byte**) &_Where, _Val);
     return result;
   }
 
-  internal static JsonValue* ueh(std.uz* a, JsonValue* _Val)
-  {
-    long source = *(long*) _Val;
-    byte* slot = CxxVecOpen(a, ((byte**) a)[1], 8UL);
-    vqc(null, (JsonValue*) slot, (JsonValue*) &source);
-    return (JsonValue*) slot;
-  }
+  internal static JsonValue* ueh(std.uz* a, JsonValue* _Val) => CxxJsonInsert(a, ((byte**) a)[1], _Val);
 
   internal static std.bqo* abas(std.bqy* vector, std.bqo* result, std.bqp _Where, CSavXml.XmlItem* _Val)
   {
-    byte* copy = stackalloc byte[80];
-    memmove(copy, _Val, 80UL);
-    byte* slot = CxxVecOpen(vector, *(byte**) &_Where, 80UL);
-    memmove(slot, copy, 80UL);
-    *(long*) result = (long) slot;
+    *(long*) result = (long) CxxVecInsert(vector, *(byte**) &_Where, _Val, 80UL);
     return result;
   }
 
