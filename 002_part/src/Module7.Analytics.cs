@@ -185,13 +185,11 @@ internal unsafe partial class Module7
       return 0UL;
     byte[] bytes = new byte[stream.Length];
     stream.ReadExactly(bytes);
-    long* v = (long*) outData;
-    if (v[0] != 0L)
-      @delete((void*) v[0]);
-    byte* data = (byte*) @new((ulong) bytes.Length);
-    bytes.CopyTo(new Span<byte>(data, bytes.Length));
-    v[0] = (long) data;
-    v[1] = v[2] = (long) (data + bytes.Length);
+    uor(outData);
+    zay(outData, (ulong) bytes.Length);
+    byte** v = (byte**) outData;
+    bytes.CopyTo(new Span<byte>(v[0], bytes.Length));
+    v[1] = v[2];
     return (ulong) bytes.Length;
   }
 }
