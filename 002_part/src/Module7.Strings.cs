@@ -144,6 +144,20 @@ internal unsafe partial class Module7
 
   internal static std.rp* ual(std.rp* a, std.rp* other) => afxg(a, other);
 
+  // path /= other: joins the text of other on, with a backslash between unless the path is empty
+  // or already ends in a slash.
+  internal static std.rp* StdPathAppend(std.rp* a, std.rp* other)
+  {
+    ulong size = StdWStrSize(a);
+    if (size != 0UL && !IsSlash(StdWStrData(a)[size - 1UL]))
+    {
+      char separator = '\\';
+      CxxStrAppend(a, &separator, 1UL, 2UL);
+    }
+    CxxStrAppend(a, StdWStrData(other), StdWStrSize(other), 2UL);
+    return a;
+  }
+
   // Assigns count units to a path that already holds text; text may lie in the path itself.
   internal static std.rp* uix(std.rp* a, char* text, ulong count)
   {

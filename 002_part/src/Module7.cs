@@ -597,14 +597,14 @@ internal partial class Module7
 
   internal static unsafe std.filesystem.path* AssignPath(std.filesystem.path* path, std.filesystem.path* other)
   {
-    Module7.afxg((std.rp*) path, (std.rp*) other);
+    Module7.afxf((std.rp*) path, (std.rp*) other);
     return path;
   }
 
   [SpecialName]
   internal static unsafe std.filesystem.path* AppendPath(std.filesystem.path* path, std.filesystem.path* other)
   {
-    Module7.ual((std.rp*) path, (std.rp*) other);
+    Module7.StdPathAppend((std.rp*) path, (std.rp*) other);
     return path;
   }
 

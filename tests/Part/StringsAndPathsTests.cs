@@ -60,8 +60,12 @@ public unsafe class StringsAndPathsTests
         Module7.AssignLibraryPath(a, P("x.dll"));
         Assert.Equal("x.dll", T(a));
         Assert.True(Module7.sxv(a, d) && !Module7.sxu(d, a));
-        Module7.AppendPath((std.filesystem.path*)Module7.tcj(b), (std.filesystem.path*)a);
-        Assert.Equal("x.dll", T(b));
+        Module7.AssignPath((std.filesystem.path*)c, (std.filesystem.path*)c);
+        Assert.Equal("C:/Program Files/adp/adpsdk.dll", T(c));
+        Path* dir = P(@"C:\Program Files\adp"), lib = P("lib/"), none = P(null);
+        foreach (Path* p in new[] { dir, lib, none })
+            Module7.AppendPath((std.filesystem.path*)p, (std.filesystem.path*)a);
+        Assert.Equal((@"C:\Program Files\adp\x.dll", "lib/x.dll", "x.dll"), (T(dir), T(lib), T(none)));
     }
 
     [Fact]
