@@ -145,16 +145,16 @@ internal unsafe partial class Module7
   internal static std.rp* ual(std.rp* a, std.rp* other) => afxg(a, other);
 
   // path /= other: joins the text of other on, with a backslash between unless the path is empty
-  // or already ends in a slash.
+  // or already ends in a slash. other's size is read first, so a path appended to itself doubles.
   internal static std.rp* StdPathAppend(std.rp* a, std.rp* other)
   {
-    ulong size = StdWStrSize(a);
+    ulong size = StdWStrSize(a), count = StdWStrSize(other);
     if (size != 0UL && !IsSlash(StdWStrData(a)[size - 1UL]))
     {
       char separator = '\\';
       CxxStrAppend(a, &separator, 1UL, 2UL);
     }
-    CxxStrAppend(a, StdWStrData(other), StdWStrSize(other), 2UL);
+    CxxStrAppend(a, StdWStrData(other), count, 2UL);
     return a;
   }
 
