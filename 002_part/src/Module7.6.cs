@@ -159,7 +159,7 @@ internal partial class Module7
     [SpecialName]
     internal static unsafe CDumpContext* AssignDumpContext(CDumpContext* self, CDumpContext* dcSrc) => self;
     [SpecialName]
-    internal static unsafe ATL.CHandle* MoveHandle(ATL.CHandle* self, ATL.CHandle* h) { void* handle = *(void**)h; *(long*)h = 0L; *(long*)self = (nint)handle; return self; }
+    internal static unsafe ATL.CHandle* MoveHandle(ATL.CHandle* self, ATL.CHandle* h) { if (self == h) return self; if (*(long*)self != 0L) CloseHandle(*(ulong*)self); void* handle = *(void**)h; *(long*)h = 0L; *(long*)self = (nint)handle; return self; }
     internal static unsafe void AttachHandle(ATL.CHandle* self, void* h) => *(long*)self = (nint)h;
     /// <summary>
     /// The caller takes ownership of the returned handle, and this holder is left empty.
@@ -220,7 +220,7 @@ internal partial class Module7
     }
     internal static unsafe int IntAdd(int* ptResult, int tLeft, int tRight)
     {
-        if (int.MaxValue - tLeft < tRight)
+        if (tLeft >= 0 ? int.MaxValue - tLeft < tRight : int.MinValue - tLeft > tRight)
             return -2147024362;
         *ptResult = tLeft + tRight;
         return 0;
@@ -648,13 +648,15 @@ internal partial class Module7
         if (Buffer == null)
             return;
         // Every occurrence is replaced, one per pass, with the first character of ReplacementChar
-        // only. The loop exits when no match remains or an argument is null or empty.
+        // only; each pass searches on from the character after the last one replaced. The loop
+        // exits when no match remains or an argument is null or empty.
         while (*(ushort*)Buffer != (ushort)0 && OriginalChar != null && *(ushort*)OriginalChar != (ushort)0 && ReplacementChar != null && *(ushort*)ReplacementChar != (ushort)0)
         {
             char* numPtr = afwe(Buffer, OriginalChar);
             if (numPtr == null)
                 break;
             *(ushort*)numPtr = *(ushort*)ReplacementChar;
+            Buffer = numPtr + 1;
         }
     }
 }

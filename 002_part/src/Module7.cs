@@ -9,26 +9,25 @@ internal partial class Module7
 
   internal static double RoundAngleTo90Degrees(double AngleIn)
   {
-    // Rounds to the nearest multiple of 90 degrees by adding 0.5 and truncating toward zero.
-    // Truncation rounds half up only for non-negative input; for negatives it moves toward zero,
-    // e.g. -100 degrees gives (int)(0.5 - 1.11) = 0, not -90.
-    int num = (int) (0.5 + AngleIn * 180.0 / Math.PI / 90.0);
+    // Rounds to the nearest multiple of 90 degrees by adding 0.5 and flooring, so negative angles
+    // round the same way: -100 degrees gives floor(0.5 - 1.11) = -1, that is -90.
+    int num = (int) Math.Floor(0.5 + AngleIn * 180.0 / Math.PI / 90.0);
     return (double) num * 90.0 * Math.PI / 180.0;
   }
 
   internal static double RoundAngleTo45Degrees(double AngleIn)
   {
-    // Same rounding as the 90 degree case on a 45 degree grid: 100 degrees gives (int)(0.5 + 2.22)
+    // Same rounding as the 90 degree case on a 45 degree grid: 100 degrees gives floor(0.5 + 2.22)
     // = 2, returned as 90 degrees in radians.
-    int num = (int) (0.5 + AngleIn * 180.0 / Math.PI / 45.0);
+    int num = (int) Math.Floor(0.5 + AngleIn * 180.0 / Math.PI / 45.0);
     return (double) num * 45.0 * Math.PI / 180.0;
   }
 
   internal static double RoundAngleTo30Degrees(double AngleIn)
   {
-    // Same rounding on a 30 degree grid: 50 degrees gives (int)(0.5 + 1.67) = 2, returned as 60
+    // Same rounding on a 30 degree grid: 50 degrees gives floor(0.5 + 1.67) = 2, returned as 60
     // degrees in radians.
-    int num = (int) (0.5 + AngleIn * 180.0 / Math.PI / 30.0);
+    int num = (int) Math.Floor(0.5 + AngleIn * 180.0 / Math.PI / 30.0);
     return (double) num * 30.0 * Math.PI / 180.0;
   }
 

@@ -14,6 +14,7 @@ public class AnglesTests
         Assert.Equal(270.0, Module7.R2WCB(Math.PI), 9);
         Assert.Equal(1.0, Module7.WCB2R(Module7.R2WCB(1.0)), 9);
         Assert.Equal(90 * Deg, Module7.RoundAngleTo90Degrees(100 * Deg), 9);
+        Assert.Equal(-90 * Deg, Module7.RoundAngleTo90Degrees(-100 * Deg), 9);
         Assert.Equal(90 * Deg, Module7.RoundAngleTo45Degrees(100 * Deg), 9);
         Assert.Equal(60 * Deg, Module7.RoundAngleTo30Degrees(50 * Deg), 9);
         Assert.Equal(Math.PI, Module7.ArcAngleFromBulge(1.0), 9);

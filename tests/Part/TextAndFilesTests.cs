@@ -27,6 +27,7 @@ public unsafe class TextAndFilesTests : IDisposable
         Assert.Equal(5, (int)(Module7.wcspbrk(buf, W("\\/")) - buf));
         Assert.True(Module7.IsSlash(buf[5]) && Module7.IsSlash(buf[7]) && !Module7.IsSlash(buf[1]));
         Module7.ReplaceChar(buf, W("-"), W("+!"));
+        Module7.ReplaceChar(buf, W("+"), W("+"));
         Assert.Equal("a+b+c/d\\e", new string(buf));
         Assert.Equal("a+b+c", new string(Module7.wcstok(buf, W("/"))));
         Assert.Equal("d\\e", new string(Module7.wcstok(null, W("/"))));
